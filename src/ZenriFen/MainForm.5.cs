@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using SunNFC;
+using Sunny.UI;
+using BRARERIX.RENVETO;
+using System.Threading;
+using System.Xml.Serialization;
+using AITracIon;
+using System.Runtime.Serialization.Json;
+using Newtonsoft.Json.Linq;
+using BRARERIX.RENVETO.Entities;
+using Thread_Frm_Invoke;
+namespace ZenriFen
+{
+    public partial class MainForm : UIForm
+    {
+        /// <summary>
+        /// Runs forever on a background thread and handles at most one pending carton code per
+        /// pass.
+        /// </summary>
+        private void Resending()//重发待 上传的 SCAN码
+        {
+            string ErrorMsg = "";
+            DataTable td = new DataTable();
+            DataTable tr = new DataTable();
+            SCANInfo upinfo = new SCANInfo();
+            this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 2, ref ErrorMsg);
+            while (true)
+            {
+                // Only the first pending row is used. Its status is then set to 1 or 9, so the
+                // next pass can pick up another row.
+                td = this._code.GetNotUpload();
+                if (td.Rows.Count > 0)
+                {
+                    upinfo = new SCANInfo();
+
+                    upinfo.Product = td.Rows[0]["T_id"].ToString();
+                    upinfo.BatchId = td.Rows[0]["BATCH_ID"].ToString();
+                    upinfo.Warehouse = td.Rows[0]["WAREHOUSE"].ToString();
+                    upinfo.Bigcode = td.Rows[0]["T_code"].ToString();
+                    upinfo.ProduceLine = td.Rows[0]["LINE"].ToString();
+                    upinfo.Pack = td.Rows[0]["PACKAGE_ID"].ToString();
+                    upinfo.prodOrder = td.Rows[0]["TRAY_ID"].ToString();
+                    upinfo.Prospec = td.Rows[0]["T_SPEC"].ToString();
+                    upinfo.trayCode = td.Rows[0]["Tray_code"].ToString();
+                    upinfo.InputDate = td.Rows[0]["T_RecDate"].ToString();
+                    upinfo.checkdate = td.Rows[0]["T_Recheck"].ToString();
+
+                    // Collects the item codes packed under this carton code. An empty result still
+                    // uploads, with an empty list.
+                    tr = this._code.GetNotUploadCoderelation(td.Rows[0]["T_code"].ToString());
+                    upinfo.smalllist = new List<string>();
+                    for (int i = 0; i < tr.Rows.Count; i++)
+                    {
+                        upinfo.smalllist.Add(tr.Rows[i][0].ToString());
+                    }
+                    try
+                    {
+                        // A true result marks the row 1. A false result or any exception marks it
+                        // 9.
+                        if (this.op.UploadCode2(iniInfo.WebService_Url, upinfo, ref ErrorMsg))
+                        {
+                            // Invoke runs the log update on the UI thread that owns the form's
+                            // controls.
+                            this.Invoke(new EventHandler(delegate
+                            {
+                                updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传成功", "Purple");
+                            }));
+                            updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传成功", "Purple");
+                            this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 1, ref ErrorMsg);//更新到mysql表成功状态
+                        }
+                        else
+                        {
+                            this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
+                            updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传失败", "Purple");
+                        }
+                    }
+                    catch
+                    {
+                        // An exception takes the same path as a refused upload, so the row is
+                        // still marked 9.
+                        this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
+                        updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传失败", "Purple");
+                    }
+                }
+                // Waits one second after every pass, even when nothing is pending, so the database
+                // is polled at most once a second.
+                Thread.Sleep(1000);
+            }
+        }
+
+        private void uiCmbTeam_SelectedValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void uiCmbTeam_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The lot is the production date text followed by the shift's 1-based position. The
+            // first shift appends "1". With no selection the index is -1, so it appends "0".
+            uiTxtLot.Text = string.Format("{0}{1}", uiTxtProdDate.Text, uiCmbTeam.SelectedIndex + 1);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
