@@ -1,7 +1,6 @@
-using BarcodeLib;
 using System;
 using System.Collections.Generic;
-using BRARERIX.RENVETO.BLL.Code;
+using static BRARERIX.RENVETO.BLL.Code;
 using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
