@@ -5,8 +5,8 @@ namespace ZenriFen.Common
     public class MyOperation
     {
         /// <summary>
-        /// Builds lineID + yyMM + a zero-padded count. For example, "L01" with boxlen 15 and count
-        /// 42 gives padding 6: "L01" + yyMM + "000042".
+        /// Builds lineID + yyMMdd + a zero-padded count. For example, "L01" with boxlen 15 and count
+        /// 42 gives padding 6: "L01" + yyMMdd + "000042".
         /// </summary>
         public string GetBigBoxCode(string lineID, int iCount, int boxlen)
         {
@@ -15,7 +15,7 @@ namespace ZenriFen.Common
 
             // The date comes from the local clock at call time. A count wider than the padding is
             // not cut.
-            string codebig = string.Format("{0}{1}{2}", lineID, System.DateTime.Now.ToString("yyMM"), iCount.ToString(regular));
+            string codebig = string.Format("{0}{1}{2}", lineID, System.DateTime.Now.ToString("yyMMdd"), iCount.ToString(regular));
             return codebig;
         }
 

@@ -129,6 +129,9 @@ namespace BRARERIX.RENVETO.BLL
             info.Io_ScanTigger_Index = "1";
             info.Io_Warining_Index = "10";
             info.Io_Sound_Index = "9";
+            info.Io_in_Fullindex = "0";
+            info.ScanBigCodeLen = "20";
+            info.FullCountError = "30";
 
             info.LastBoxCountIndex = "18";
             info.TotalProdCount = "0";
