@@ -1,4 +1,3 @@
-using EQ.EquipmentCtrl;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -7,11 +6,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
-using BRARERIX.RENVETO.Common;
-using BRARERIX.RENVETO.Common.Util;
-using BRARERIX.RENVETO.Dal;
 using BRARERIX.RENVETO.Entities;
-using ZenriFen.Class;
 using ZenriFen.Model;
 
 namespace ZenriFen
@@ -21,92 +16,6 @@ namespace ZenriFen
     /// </summary>
     public partial class MainForm : Sunny.UI.UIForm
     {
-        /// <summary>
-        /// 创建一个线程更新日志
-        /// </summary>
-        Thread th_up_log;
-        /// <summary>
-        /// 启停按钮Tag标记
-        /// </summary>
-        private bool runing = false;
-        private string firBoxCode = string.Empty;
-
-        #region 控件定义
-        private Sunny.UI.UISwitch SwitchStart;
-        private Sunny.UI.UITextBox uiTxtLineid;
-        private Sunny.UI.UITextBox uiTxtOrderCode;
-        private Sunny.UI.UITextBox uiTxtLot;
-        private Sunny.UI.UITextBox uiTxtProName;
-        private Sunny.UI.UITextBox uiTxtProCode;
-        private Sunny.UI.UITextBox uiTxtPack;
-
-        private Sunny.UI.UISymbolButton uibtnQueryOrder;
-
-        private Sunny.UI.UIAnalogMeter uiAnalogMeterSpeed;
-
-        private Sunny.UI.UISymbolButton uibtnClearData;
-
-        private Sunny.UI.UISymbolButton uibtnTotal;
-        private Sunny.UI.UISymbolButton uibtnErrorTotal;
-        private Sunny.UI.UISymbolButton btnZPLPrint;
-        private Sunny.UI.UISymbolButton uibtnCodeQuery;
-        private Sunny.UI.UILabel uiLbSpeed;
-
-        private Sunny.UI.UISymbolButton uiBtnReset;
-
-        private Sunny.UI.UISymbolButton uiQuit;
-        private Sunny.UI.UILabel UILB8;
-        private Sunny.UI.UILabel UILB7;
-        private Sunny.UI.UILabel UILB6;
-        private Sunny.UI.UILabel UILB5;
-        private Sunny.UI.UILabel UILB4;
-        private Sunny.UI.UILabel UILB3;
-        private Sunny.UI.UILabel UILB2;
-        private Sunny.UI.UILabel UILB1;
-        private Sunny.UI.UIComboBox uiCmbTeam;
-        #endregion
-
-        /// <summary>
-        /// ini对象
-        /// </summary>
-        IniConfigInfo iniInfo;
-
-        /// <summary>
-        /// 产品最大包装装量
-        /// </summary>
-        private int packratio;
-        /// <summary>
-        /// 胶塞托盘装量
-        /// </summary>
-        private int iTrayPacket;
-        /// <summary>
-        /// 小盒数量
-        /// </summary>
-        private int iBoxCount = 0;
-        /// <summary>
-        /// 喷码扫码数量
-        /// </summary>
-        private int iScanCodeCount = 0;
-        /// <summary>
-        /// 托盘数量
-        /// </summary>
-        private int iTraycount = 0;
-        /// <summary>
-        /// 当前小时
-        /// </summary>
-        private int iHour;
-        private MysqlManage myOp;
-        private TotalCountModel totalcountModel;
-        private List<DateTime> listSpeedTime;
-        private BRARERIX.RENVETO.BLL.Code _code;
-        private List<CodeInfo> _MCodeList = new List<CodeInfo>();
-        private List<SCANInfo> _Lv1_WaitSaveList = new List<SCANInfo>();
-        private TichuErrCheckModel tichucheckmodel;
-        SCANInfo scanInfo;
-        OperManage op;
-        private int iWriteToKingdee;
-        private int timecount;
-
         #region 用于显示IO卡读入的值
         private void displayIOContent()
         {
@@ -246,16 +155,16 @@ namespace ZenriFen
         /// <returns></returns>
         private bool MemDeleteBoxCode(string boxcode)
         {
-            // Removes every entry whose BigBoxCode or Flowcode equals boxcode, so one call clears
+            // Removes every entry whose BigBag or SmallBag equals boxcode, so one call clears
             // a whole box and its flow code together. The search runs again after each removal
             // because RemoveAt shifts later items down; returns false only when nothing matched.
-            int index = _MCodeList.FindIndex(delegate (CodeInfo code) { return code.BigBoxCode == boxcode || code.Flowcode == boxcode; });
+            int index = _MCodeList.FindIndex(delegate (CodeInfo code) { return code.BigBag == boxcode || code.SmallBag == boxcode; });
             int count = 0;
             while (index >= 0)
             {
                 _MCodeList.RemoveAt(index);
                 count++;
-                index = _MCodeList.FindIndex(delegate (CodeInfo codeinfo) { return codeinfo.BigBoxCode == boxcode || codeinfo.Flowcode == boxcode; });
+                index = _MCodeList.FindIndex(delegate (CodeInfo codeinfo) { return codeinfo.BigBag == boxcode || codeinfo.SmallBag == boxcode; });
                 if (index == -1) break;
             }
             if (count > 0) return true;
@@ -298,6 +207,9 @@ namespace ZenriFen
                                 {
                                     this.Invoke(new EventHandler(delegate
                                     {
+                                        iUpBoxnum++;
+                                        uiUPLoadNum.Text = iUpBoxnum.ToString();
+                                        uploadlist.Items.Insert(0, savelist[0].Bigcode);
                                     }));
                                     savelist[0].bUpstatus = true;
                                 }
@@ -385,10 +297,10 @@ namespace ZenriFen
             {
                 // Newest entries go on top; once the list passes 100 items the oldest is dropped,
                 // so at most 100 lines are kept.
-                my_log_list_info.Items.Insert(0, msg);
-                if (my_log_list_info.Items.Count > 100)
+                ScanListBox.Items.Insert(0, msg);
+                if (ScanListBox.Items.Count > 100)
                 {
-                    my_log_list_info.Items.RemoveAt(100);
+                    ScanListBox.Items.RemoveAt(100);
                 }
             }));
         }
@@ -419,6 +331,20 @@ namespace ZenriFen
 
                 }
             }));
+        }
+        /// <summary>
+        /// 记录剔除信息: the rejected code goes to eventinfo and to the reject list.
+        /// </summary>
+        private void UpdateErrorSql(string err)
+        {
+            evModel.Eventinfo = err;
+            evModel.Type = "剔除";
+            evModel.ProOrder = uiTxtOrderCode.Text;
+            evModel.ProLine = iniInfo.LineID;
+            evModel.ProCode = uiTxtProCode.Text;
+            evModel.ProName = uiTxtProName.Text;
+            myOp.InsertEvent(evModel);
+            listBox_Ti.Items.Insert(0, DateTime.Now.ToString("HH:mm:ss") + " " + err);
         }
         /// <summary>
         /// 更新日志显示
@@ -644,9 +570,9 @@ namespace ZenriFen
             {
                 if (!runing)
                 {
-                    // Starting needs a successful order query first (OrderStatus "in"). On any
+                    // Starting needs a chosen order first (OrderStatus "1"). On any
                     // failed check the switch is turned back off so its state matches runing.
-                    if (iniInfo.OrderStatus != "in")
+                    if (iniInfo.OrderStatus != "1")
                     {
                         SwitchStart.Active = false;
                         MessageBox.Show("请先进行工单查询");
@@ -688,9 +614,9 @@ namespace ZenriFen
                         }
                         iniInfo.Temp_Stop_Save = $@"{scanInfo.prodOrder},{scanInfo.Pack},{scanInfo.Bigcode},{codes},{iBoxCount},{scanInfo.trayCode},{scanInfo.checkdate},{firBoxCode}";
                     }
-                    // Records the stop time and tray count, written on every stop whether or not a
+                    // Records the stop date and tray count, written on every stop whether or not a
                     // box was partly filled.
-                    iniInfo.LastBoxCountIndex = $@"{System.DateTime.Now.ToString("HH:mm:ss")},{iTraycount.ToString()}";
+                    iniInfo.LastBoxCountIndex = $@"{System.DateTime.Now.ToString("yyyy-MM-dd")}|{iTraycount.ToString()}";
                     stopScan();//关闭设备
                 }
                 EnableControl(true);

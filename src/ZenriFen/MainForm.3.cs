@@ -1,5 +1,4 @@
 using EC.Tools;
-using EQ.Common;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Sunny.UI;
@@ -13,7 +12,6 @@ using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.Entities;
 using BRARERIX.RENVETO.HardWare;
-using BRARERIX.RENVETO.Logging;
 using ZenriFen.Model;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;
@@ -84,9 +82,8 @@ namespace ZenriFen
                 //保存到配置文件
                 iniInfo.Temp_Stop_Save = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", scanInfo.prodOrder, scanInfo.Pack, scanInfo.Bigcode, str, iBoxCount, scanInfo.trayCode, scanInfo.checkdate, firBoxCode);
             }
-            // The timestamp uses minute resolution followed by the current iTraycount, e.g. twelve
-            // digits, a dash, then 57 when iTraycount is 57.
-            iniInfo.LastBoxCountIndex = string.Format("{0}-{1}", DateTime.Now.ToString("yyyyMMddHHmm"), iTraycount.ToString());
+            // Today's date and the current iTraycount, in the "yyyy-MM-dd|N" form MainForm_Load reads.
+            iniInfo.LastBoxCountIndex = string.Format("{0}|{1}", DateTime.Now.ToString("yyyy-MM-dd"), iTraycount.ToString());
             // The same eight-field record read by GetTmpSave. When nothing has been scanned, the
             // small-code field is empty.
             iniInfo.Temp_Stop_Save = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", scanInfo.prodOrder, scanInfo.Pack, scanInfo.Bigcode, str, iBoxCount, scanInfo.trayCode, scanInfo.checkdate, firBoxCode);
@@ -489,7 +486,7 @@ namespace ZenriFen
                                 // memory checking is on, but always to smalllist, which
                                 // FinishBoxCode and writeEvent rely on.
                                 totalcountModel.smallnum++;  //总表记录扫码数+1
-                                base.Invoke(new EventHandler(delegate { refreshScanlable(); }));
+                                base.Invoke(new EventHandler(ShowSmallScanTotal));
                                 iScanCodeCount++;
                                 iNoTraySingalCount++;
                                 info2.SmallBag = code1;
@@ -524,7 +521,7 @@ namespace ZenriFen
                                 {
                                     totalcountModel.traynum++;
                                     writeEvent();
-                                    base.Invoke(new EventHandler(delegate { refreshBigCountlable(); }));        //更新大箱子数量0/5
+                                    base.Invoke(new EventHandler(ShowTrayTotal));        //更新大箱子数量0/5
                                     iBoxCount = 0;
                                     //托盘码打印
                                     if(iniInfo.PrtTray_Used == "1")
@@ -603,7 +600,7 @@ namespace ZenriFen
             Thread fenDaothread = new Thread(FenDaoThread);
             fenDaothread.Start();
             
-            base.Invoke(new System.EventHandler(delegate { refrashTotalBoxlable(); }));     //刷新完成大箱子个数0
+            base.Invoke(new System.EventHandler(ShowBoxTotal));     //刷新完成大箱子个数0
             // The count is reset and the finished scanInfo is queued before the label print. The
             // label uses the last small code scanned into this box, so smalllist must not be empty
             // here.
@@ -635,7 +632,7 @@ namespace ZenriFen
         {
             // Invoke marshals the label refresh to the UI thread, because this is called from the
             // scan thread.
-            base.Invoke(new System.EventHandler(delegate { refrashErrorCountLable(); }));
+            base.Invoke(new System.EventHandler(ShowErrorTotals));
         }
         /// <summary>
         /// 设备LED状态

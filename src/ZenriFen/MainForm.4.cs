@@ -1,7 +1,3 @@
-using EQ.Core;
-using EQ.Data.ORMapping;
-using EQ.IService;
-using EQ.Thread;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Sunny.UI;
@@ -15,11 +11,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
-using BRARERIX.RENVETO.comport.Command.CSystem;
 using BRARERIX.RENVETO.HardWare;
-using BRARERIX.RENVETO.HardWare.Models.Input;
-using BRARERIX.RENVETO.HardWare.Models.Output;
-using ZenriFen.GetZenriFenTableAdapters;
 
 namespace ZenriFen
 {
@@ -368,6 +360,9 @@ namespace ZenriFen
 					// The settings are reloaded after the form closes, so the hardware timeouts
 					// follow the newly saved values.
 					iniInfo = Cls_Ini_Load_Save.Load();
+					// The devices exist only after a start; while stopped they pick the values up
+					// when they are created.
+					if (_allinone == null) return;
 					_allinone.SetChangeABTimeLenth(paramFrm.ChangeABTimeLenth, iniInfo.KicksTiggerTime);
 					_allinone.KicksTimeOut = StrToAny.Str2Int(iniInfo.KicksTime);
 					_allinone.NoReadKicksTimeOut = StrToAny.Str2Int(iniInfo.Io_NOREADWarntm);

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using SunNFC;
 using Sunny.UI;
 using BRARERIX.RENVETO;
 using System.Threading;
 using System.Xml.Serialization;
-using AITracIon;
 using System.Runtime.Serialization.Json;
 using Newtonsoft.Json.Linq;
 using BRARERIX.RENVETO.Entities;
@@ -31,8 +29,9 @@ namespace ZenriFen
             {
                 // Only the first pending row is used. Its status is then set to 1 or 9, so the
                 // next pass can pick up another row.
+                // A failed query returns null, which counts as nothing to resend.
                 td = this._code.GetNotUpload();
-                if (td.Rows.Count > 0)
+                if (td != null && td.Rows.Count > 0)
                 {
                     upinfo = new SCANInfo();
 

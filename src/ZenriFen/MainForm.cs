@@ -1,7 +1,6 @@
 using EC.Plog;
 using EC.SoftDog;
 using EC.Tools;
-using KingdeeModel;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using System;
@@ -18,17 +17,9 @@ using Sunny.UI;
 using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.Entities;
 using BRARERIX.RENVETO.HardWare;
-using BRARERIX.RENVETO.HardWare.Entities;
-using BRARERIX.RENVETO.Model.BLL;
-using BRARERIX.RENVETO.Model.Entities;
 using Thread_Frm_Invoke;
-using UpperMonitor.COMM;
 using ZenriFen.Model;
-using ZenriFen.YingB;
-using YK_ToXcel;
-using YK_ToXcel.Service;
 using System.Windows;
-using ZenriFen.Properties;
 using Application = System.Windows.Forms.Application;
 using MessageBox = System.Windows.Forms.MessageBox;
 
@@ -219,6 +210,9 @@ namespace ZenriFen
         public MainForm()
         {
             InitializeComponent();
+            X = this.Width;
+            Y = this.Height;
+            setTag(this);
         }
 
         List<DateTime> listSpeedTime = new List<DateTime>();
