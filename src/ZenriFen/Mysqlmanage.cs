@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using EC.DAL;
 using MySql.Data.MySqlClient;
-using BRARERIX.RENVETO.BLL.Code;
+using static BRARERIX.RENVETO.BLL.Code;
 using ZenriFen.Model;
 
 namespace ZenriFen
@@ -685,6 +685,27 @@ namespace ZenriFen
             catch (Exception)
             {
                 return false;
+            }
+        }
+
+        public DataTable ErrorReport(string strStratDay, string strEndDay)
+        {
+            // Error counts summed per order; both bounds are inclusive 'yyyy-MM-dd' days.
+            string strSql = "SELECT ProOrder,sum(noreadErrornum) as noreadErrornum,sum(repeatErrornum) as repeatErrornum,sum(barErrornum) as barErrornum,sum(qhouErrornum) as qhouErrornum,sum(otherErrornum) as otherErrornum,sum(tiErrornum) as tiErrornum,sum(trigErrornum) as trigErrornum,sum(uploadErrornum) as uploadErrornum,sum(upNerErrornum) as upNerErrornum from totalinfo WHERE DATE_FORMAT(checkDate,'%Y-%m-%d') between ?start and ?end GROUP BY ProOrder;";
+            MySqlParameter[] paras = new MySqlParameter[]
+             {
+             new MySqlParameter("?start",strStratDay ?? ""),
+             new MySqlParameter("?end",strEndDay ?? ""),
+             };
+            try
+            {
+                DataSet Ds = DBHelperMySQL.Query(strSql, paras);
+                if (Ds == null || Ds.Tables.Count <= 0) return null;
+                return Ds.Tables[0];
+            }
+            catch
+            {
+                return null;
             }
         }
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Net;
 using System.Printing;
 using System.Windows.Forms;
-using Ys.Utils.File;
 
 namespace ZenriFen
 {
@@ -25,7 +24,7 @@ namespace ZenriFen
         /// <summary>
         /// 配置文件
         /// </summary>
-        IniFiles inifile = new IniFiles(AppDomain.CurrentDomain.BaseDirectory + @"Config.ini");
+        IniFiles inifile = new IniFiles(Application.StartupPath + "//SetupConfig.ini");
 
         /// <summary>
         /// 参数模型
@@ -83,14 +82,12 @@ namespace ZenriFen
             // keep these loaded values and are written back unchanged on save.
             qrmodel = op.Readfile();
 
-            // A missing COLOR key defaults to "黑白", and any stored text other than "黑白" reads as
-            // false.
-            string color = inifile.ReadString("ZPL", "COLOR", "黑白");
-            if (color == "黑白")
+            // The three/four label choice comes from LabelOption, as read by Readfile.
+            if (qrmodel.bLabelThreeOrFour)
             {
                 qrmodel.bLabelThreeOrFour = true;
                 // uiSWLabel3 is hidden in the designer, so this flag only changes by editing
-                // Config.ini; saving writes back whatever was loaded.
+                // SetupConfig.ini; saving writes back whatever was loaded.
                 uiSWLabel3.Active = true;
             }
             else
@@ -142,33 +139,33 @@ namespace ZenriFen
             qrmodel.itranoY = uiITrayNoy.Value;
             qrmodel.bLabelThreeOrFour = uiSWLabel3.Active;
             //写入配置文件
-            inifile.WriteInteger("ZPL", "LEFT", qrmodel.iQRY);
-            inifile.WriteInteger("ZPL", "TOP", qrmodel.iQRX);
-            inifile.WriteInteger("ZPL", "iUpproductx", qrmodel.iUpproductY);
-            inifile.WriteInteger("ZPL", "iUpproducty", qrmodel.iUpproductX);
-            inifile.WriteInteger("ZPL", "iUpbatchy", qrmodel.iUpbatchY);
-            inifile.WriteInteger("ZPL", "iUpbatchx", qrmodel.iUpbatchX);
-            inifile.WriteInteger("ZPL", "ismallY", qrmodel.ismallY);
-            inifile.WriteInteger("ZPL", "ismallx", qrmodel.ismallX);
+            inifile.WriteInteger("Main_Position", "iQRY", qrmodel.iQRY);
+            inifile.WriteInteger("Main_Position", "iQRX", qrmodel.iQRX);
+            inifile.WriteInteger("Main_Position", "iProductY", qrmodel.iUpproductY);
+            inifile.WriteInteger("Main_Position", "iProductX", qrmodel.iUpproductX);
+            inifile.WriteInteger("Main_Position", "iBatchY", qrmodel.iUpbatchY);
+            inifile.WriteInteger("Main_Position", "iBatchX", qrmodel.iUpbatchX);
+            inifile.WriteInteger("Main_Position", "ismallY", qrmodel.ismallY);
+            inifile.WriteInteger("Main_Position", "ismalllX", qrmodel.ismallX);
 
-            inifile.WriteInteger("ZPL", "ituoY", qrmodel.ituoY);
-            inifile.WriteInteger("ZPL", "ituox", qrmodel.ituoX);
-            inifile.WriteInteger("ZPL", "iInterval", qrmodel.iInterval);
-            inifile.WriteInteger("ZPL", "fonthigh", qrmodel.fonthigh);
-            inifile.WriteInteger("ZPL", "numfonthigh", qrmodel.numfonthigh);
+            inifile.WriteInteger("Main_Position", "ibigY", qrmodel.ituoY);
+            inifile.WriteInteger("Main_Position", "ibigX", qrmodel.ituoX);
+            inifile.WriteInteger("Main_Position", "icodeintrval", qrmodel.iInterval);
+            inifile.WriteInteger("Main_Position", "iFontHigh", qrmodel.fonthigh);
+            inifile.WriteInteger("Main_Position", "inumFH", qrmodel.numfonthigh);
 
-            inifile.WriteInteger("ZPL", "QrSize", qrmodel.iQrsize);
-            inifile.WriteInteger("ZPL", "MD", qrmodel.zplMD);
-            inifile.WriteString("ZPL", "Name", qrmodel.printer);
-            inifile.WriteString("ZPL", "URL", qrmodel.qrUrl);
-            inifile.WriteInteger("ZPL", "itranoy", qrmodel.itranoY);
-            inifile.WriteInteger("ZPL", "itranox", qrmodel.itranoX);
+            inifile.WriteInteger("Main_Position", "iQrsize", qrmodel.iQrsize);
+            inifile.WriteInteger("Main_Position", "izplmd", qrmodel.zplMD);
+            inifile.WriteString("Main_Position", "iprintname", qrmodel.printer);
+            inifile.WriteString("Main_Position", "qrurl", qrmodel.qrUrl);
+            inifile.WriteInteger("Main_Position", "itranO_Y", qrmodel.itranoY);
+            inifile.WriteInteger("Main_Position", "itranO_X", qrmodel.itranoX);
             // The switch state is stored as text, not as a number, so it matches the string check
-            // in ReadIniFile.
+            // in OperManage.Readfile.
             if (qrmodel.bLabelThreeOrFour)
-                inifile.WriteString("ZPL", "COLOR", "黑白");
+                inifile.WriteString("Main_Position", "LabelOption", "FOUR");
             else
-                inifile.WriteString("ZPL", "COLOR", "彩色");
+                inifile.WriteString("Main_Position", "LabelOption", "THREE");
         }
 
         /// <summary>
@@ -280,10 +277,10 @@ namespace ZenriFen
             // When several rows match, only the first fills the fields.
             if (dt.Rows.Count > 0)
             {
-                uitxtTray.Text = dt.Rows[0]["XTH"].ToString();//托号
-                uitxtSmall.Text = dt.Rows[0]["XBZH"].ToString();
-                uitxtPName.Text = dt.Rows[0]["ProductName"].ToString();
-                uitxtBatch.Text = dt.Rows[0]["Cartoon_id"].ToString();
+                uitxtTray.Text = dt.Rows[0]["BoxCode"].ToString();//托号
+                uitxtSmall.Text = dt.Rows[0]["SmallCode"].ToString();
+                uitxtPName.Text = dt.Rows[0]["ProName"].ToString();
+                uitxtBatch.Text = dt.Rows[0]["ProOrder"].ToString();
             }
             else
                 MessageBox.Show("没有此数据");
