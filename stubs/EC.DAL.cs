@@ -1,10 +1,10 @@
 // Stand-in for the EC.DAL data-access library, which no registry here serves: a static MySQL helper
-// over MySql.Data using the "mysql" connection string, and the row-to-INSERT builder.
+// over MySql.Data using the "mysql" connection string of the config file, and the row-to-INSERT builder.
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Linq;
+using System.Xml.Linq;
 using MySql.Data.MySqlClient;
 
 namespace EC.DAL
@@ -14,10 +14,13 @@ namespace EC.DAL
     /// </summary>
     public static class DBHelperMySQL
     {
-        private static string ConnectionString
-        {
-            get { return ConfigurationManager.ConnectionStrings["mysql"].ConnectionString; }
-        }
+        /// <summary>
+        /// Read once, straight from the program's config file: the first DAL calls come from
+        /// several of the station's threads at once, and Mono's ConfigurationManager then
+        /// sometimes loses the section.
+        /// </summary>
+        private static readonly string ConnectionString = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+            .Descendants("connectionStrings").Elements("add").First(e => (string)e.Attribute("name") == "mysql").Attribute("connectionString").Value;
 
         public static int ExecuteSql(string sql)
         {

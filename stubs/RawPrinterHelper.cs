@@ -21,7 +21,7 @@ namespace ZenriFen
             {
                 try
                 {
-                    string dir = AppDomain.CurrentDomain.BaseDirectory + "printers/" + printerName;
+                    string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers", printerName);
                     Directory.CreateDirectory(dir);
                     _counter++;
                     string file = "job-" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "-" + _counter + ".zpl";

@@ -40,23 +40,16 @@ namespace ZenriFen
             }
             string reply = "";
             string err = "";
-            try
+            // A code of the small-code length is an item code; any other length is a box code.
+            if (oldcode.Length == iSmallLen)
             {
-                // A code of the small-code length is an item code; any other length is a box code.
-                if (oldcode.Length == iSmallLen)
-                {
-                    if (op.ChangeSmallCode(strChangeUrl, oldcode, newcode, ref reply))
-                        mysql.MysqlSmallChangeCode(oldcode, newcode, ref err);
-                }
-                else
-                {
-                    if (op.ChangeBigCode(strChangeUrl, oldcode, newcode, ref reply))
-                        mysql.MysqlBigChangeCode(oldcode, newcode, ref err);
-                }
+                if (op.ChangeSmallCode(strChangeUrl, oldcode, newcode, ref reply))
+                    mysql.MysqlSmallChangeCode(oldcode, newcode, ref err);
             }
-            catch (Exception ex)
+            else
             {
-                reply = "换码失败：" + ex.Message;
+                if (op.ChangeBigCode(strChangeUrl, oldcode, newcode, ref reply))
+                    mysql.MysqlBigChangeCode(oldcode, newcode, ref err);
             }
             uitxtResult.Text = reply;
             if (err.Length > 0)

@@ -262,7 +262,7 @@ namespace ZenriFen
             // The cutoff is now minus _Db_Days, e.g. 30 removes error, event and total rows older
             // than 30 days.
             dateValue = dateValue.AddDays(-_Db_Days);
-            strTime = dateValue.ToString("yyyy-MM-dd HH:mm:ss");
+            strTime = dateValue.ToString("yyyy-MM-dd");
             myOp.deleteErrorEvent(strTime);
             myOp.deleteEventinfo(strTime);
             myOp.deletetotalEvent(strTime);

@@ -598,9 +598,9 @@ namespace ZenriFen
         {
             try
             {
-                // Deletes every error row on or after strDate, not just that day. strDate must be
-                // 'yyyy-MM-dd' for the text comparison to follow calendar order.
-                string sql = "delete from errortable where DATE_FORMAT(Time,'%Y-%m-%d') >=?strDate;";
+                // Deletes every error row before strDate. strDate must be 'yyyy-MM-dd' for the text
+                // comparison to follow calendar order.
+                string sql = "delete from errortable where DATE_FORMAT(Time,'%Y-%m-%d') <?strDate;";
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
                  new MySqlParameter("?strDate",strDate ?? ""),
@@ -618,8 +618,8 @@ namespace ZenriFen
         {
             try
             {
-                // Same on-or-after rule, applied to eventinfo by stimedate.
-                string sql = "delete from eventinfo where DATE_FORMAT(stimedate,'%Y-%m-%d') >=?strDate;";
+                // Same rule, applied to eventinfo by stimedate.
+                string sql = "delete from eventinfo where DATE_FORMAT(stimedate,'%Y-%m-%d') <?strDate;";
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
                  new MySqlParameter("?strDate",strDate ?? ""),
@@ -672,9 +672,8 @@ namespace ZenriFen
         {
             try
             {
-                // Unlike the other cleanup methods, this one removes only the single day equal to
-                // strDate.
-                string sql = "delete from totalinfo where DATE_FORMAT(checkDate,'%Y-%m-%d') =?strDate;";
+                // Same rule, applied to totalinfo by checkDate.
+                string sql = "delete from totalinfo where DATE_FORMAT(checkDate,'%Y-%m-%d') <?strDate;";
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
                  new MySqlParameter("?strDate",strDate ?? ""),

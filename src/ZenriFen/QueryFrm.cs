@@ -89,19 +89,12 @@ namespace ZenriFen
             }
             Code.CodeType type = strcode.Length == smallCodelen ? Code.CodeType.SMALL : Code.CodeType.BIG;
             string reply = "";
-            try
+            if (op.DelereTuoCode(delUrl, strcode, type, ref reply))
             {
-                if (op.DelereTuoCode(delUrl, strcode, type, ref reply))
-                {
-                    ZalbeViaProduct.Entities.DelEntity del = mysql.MysqlDelCode(strcode, type);
-                    mysql.SetdelProOrder(del, strProOrder);
-                    if (type == Code.CodeType.BIG)
-                        code.DeleteByBoxCode(strcode);
-                }
-            }
-            catch (Exception ex)
-            {
-                reply = "删除失败：" + ex.Message;
+                ZalbeViaProduct.Entities.DelEntity del = mysql.MysqlDelCode(strcode, type);
+                mysql.SetdelProOrder(del, strProOrder);
+                if (type == Code.CodeType.BIG)
+                    code.DeleteByBoxCode(strcode);
             }
             MessageBox.Show(reply);
         }
