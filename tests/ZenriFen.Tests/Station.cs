@@ -79,6 +79,7 @@ namespace ZenriFen.Tests
             Call("listOrder");
             Ini.Runing = "true";
             cls.Save(Ini);
+            StartThread(null, "deleteing");
             var strtemp = Ini.LastBoxCountIndex.Split('|');
             Set("iTraycount", 0);
             if (strtemp.Length > 1 && strtemp[0] == DateTime.Now.ToString("yyyy-MM-dd"))
@@ -89,7 +90,7 @@ namespace ZenriFen.Tests
         void StartThread(string field, string method)
         {
             var t = new Thread(() => Call(method, false)) { IsBackground = true };
-            Set(field, t);
+            if (field != null) Set(field, t);
             t.Start();
         }
 

@@ -97,7 +97,7 @@ namespace ZenriFen.Tests
             using (var s = Running(feed))
             {
                 feed.Send(150, Enumerable.Range(1, 7).Select(i => "SMALL000000" + i).ToArray());
-                Station.WaitFor(() => s.Text("uiUPLoadNum") == "2" && Count("select count(*) from code") == 8, 20000, "two boxes uploaded and stored");
+                Station.WaitFor(() => s.Text("uiUPLoadNum") == "2" && Count("select count(*) from code") == 8 && s.Text("uiLBSmallScanTotal") == "7", 20000, "seven codes, two boxes uploaded and stored");
                 Assert.Equal("7", s.Text("uiLBSmallScanTotal"));
                 Assert.Equal("2", s.Text("uiLBUPBOXTotal"));
                 Assert.Equal("1", s.Text("uilbtraynum"));
@@ -134,6 +134,204 @@ namespace ZenriFen.Tests
                 Assert.True(s.Said("批号不能为空"));
                 Assert.False(s.Get<bool>("runing"));
                 Assert.False(s.Get<Sunny.UI.UISwitch>("SwitchStart").Active);
+            }
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+
+        static void Handler(object o, string name) => o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+
+        [Fact]
+        public void WorkOrderChosenFromTheMesList()
+        {
+            using (var s = new Station())
+            {
+                int listed = 0;
+                bool keptOpen = false;
+                s.OnDialog = f =>
+                {
+                    var grid = (DataGridView)Field(f, "dgvOrder");
+                    listed = grid.Rows.Count;
+                    grid.ClearSelection();
+                    Handler(f, "uibtnOK_Click");
+                    keptOpen = f.DialogResult == DialogResult.None && !f.IsDisposed;
+                    grid.Rows[1].Selected = true;
+                    Handler(f, "uibtnOK_Click");
+                };
+                s.Click("uibtnQueryOrder_Click");
+                Assert.Equal(3, listed);
+                Assert.True(keptOpen);
+                Assert.True(s.Said("请选择订单"));
+                Assert.Equal("MO20261202", s.Text("uiTxtOrderCode"));
+                Assert.Equal("1:4:1", s.Text("uiTxtPack"));
+                Assert.Equal("香辣米粉", s.Text("uiTxtProName"));
+                Assert.Equal("1", s.Ini.OrderStatus);
+                Assert.Equal("MO20261202", s.Ini.OrderNo);
+
+                listed = 0;
+                s.Click("uibtnQueryOrder_Click");
+                Assert.Equal(0, listed);
+                Assert.True(s.Said("当前处理订单"));
+            }
+        }
+
+        [Fact]
+        public void ShiftMakesTheLot()
+        {
+            using (var s = new Station())
+            {
+                s.Do(() => { s.Get<Control>("uiTxtProdDate").Text = "20261213"; s.Get<ComboBox>("uiCmbTeam").SelectedIndex = 1; });
+                Assert.Equal("202612132", s.Text("uiTxtLot"));
+            }
+        }
+
+        [Fact]
+        public void RejectsAreCountedKickedListedAndLogged()
+        {
+            using (var feed = new ScannerFeed())
+            using (var s = Running(feed, "1:5", ini => ini.WriteString("Io_TiggerMinTime", "Value", "300")))
+            {
+                feed.Send(400, "REJ000000001", "REJ000000002", "REJ000000001", "SHORT1", "XE12", "REJ000000003");
+                feed.Send(0, "REJ000000004");
+                Station.WaitFor(() => s.Text("uitxtTrigError") == "1" && s.Get<ListBox>("listBox_Ti").Items.Count == 3, 10000, "rejects counted");
+                Assert.Equal("1", s.Text("uiTxtRepeatErrnum"));
+                Assert.Equal("1", s.Text("uiTxtFeifaErrnum"));
+                Assert.Equal("1", s.Text("uiTxtNoreadErrnum"));
+                Assert.Equal("3", s.Text("uiLBSmallScanTotal"));
+                Station.WaitFor(() => Outputs(s).Count(o => o == "3,True,100,True") == 3, 5000, "three kicks");
+                Assert.Equal(3L, Count("select count(*) from eventinfo where ProOrder='MO20261201'"));
+                s.Click("uiClearTi_Click");
+                Assert.Empty(s.Get<ListBox>("listBox_Ti").Items);
+            }
+        }
+
+        [Fact]
+        public void UploadRefusedByTheMesIsCountedAndTheBoxStillStored()
+        {
+            using (var feed = new ScannerFeed())
+            using (var s = Running(feed, "1:3"))
+            {
+                string box1 = "L01" + DateTime.Now.ToString("yyMMdd") + "000001", err = "";
+                Assert.True(new OperManage().UploadCode2(s.Mes.Url, new SCANInfo { Bigcode = box1, smalllist = new List<string> { "OTHER0000001" } }, ref err));
+                feed.Send(100, "UPL000000001", "UPL000000002", "UPL000000003");
+                Station.WaitFor(() => Count("select count(*) from code where bigcode='" + box1 + "'") == 4, 10000, "box stored");
+                Station.WaitFor(() => s.Text("uiUpErrornum") == "1", 5000, "upload error shown");
+                Assert.Equal(1L, Count("select count(*) from code where bigcode='" + box1 + "' and isUpLoadFlag=0 and smallcode is null"));
+                Assert.Equal("0", s.Text("uiUPLoadNum"));
+            }
+        }
+
+        [Fact]
+        public void CleanupRemovesRowsOlderThanTheKeptDays()
+        {
+            using (var s = new Station(ini =>
+            {
+                foreach (var when in new[] { "now() - interval 40 day", "now()" })
+                {
+                    DBHelperMySQL.ExecuteSql("insert into eventinfo(Eventinfo,Type,stimedate) values('e','t'," + when + ")");
+                    DBHelperMySQL.ExecuteSql("insert into errortable(Time) values(" + when + ")");
+                    DBHelperMySQL.ExecuteSql("insert into totalinfo(ProOrder,checkDate) values('T'," + when + ")");
+                }
+            }))
+            {
+                Station.WaitFor(() => Count("select count(*) from eventinfo") == 1 && Count("select count(*) from errortable") == 1 && Count("select count(*) from totalinfo") == 1, 5000, "old rows deleted");
+                Assert.Equal(1L, Count("select count(*) from eventinfo where stimedate > now() - interval 1 day"));
+                Assert.Equal(1L, Count("select count(*) from errortable where Time > now() - interval 1 day"));
+                Assert.Equal(1L, Count("select count(*) from totalinfo where checkDate > now() - interval 1 day"));
+            }
+        }
+
+        [Fact]
+        public void InputsWhileRunningAlarmStopAndLeds()
+        {
+            using (var feed = new ScannerFeed())
+            using (var s = Running(feed, "1:5", ini => { ini.WriteString("FullCountError", "Value", "1"); ini.WriteString("Io_ticheckWaittm", "Value", "100"); }))
+            {
+                feed.Send(100, "INP000000001", "INP000000002", "SHORT1");
+                Station.WaitFor(() => s.Get<int>("iScanCodeCount") == 2, 5000, "two codes");
+                Thread.Sleep(200);
+                Input(s, 2, true);
+                Assert.Equal("1", s.Text("uitxtErrorti"));
+                Assert.True(s.Said("断箱处理时间超时"));
+
+                Input(s, 0, true);
+                Assert.True(s.Said("当前盒子为：2"));
+                Station.WaitFor(() => Outputs(s).Count(o => o.StartsWith("11,")) == 4, 5000, "lane B then A, twice");
+                Assert.Equal(new[] { "11,True", "11,False", "11,True", "11,False" }, Outputs(s).Where(o => o.StartsWith("11,")).Select(o => o.Substring(0, o.IndexOf(',', 3))));
+                Assert.Equal(System.Drawing.Color.FromArgb(110, 190, 40), s.Get<Sunny.UI.UILight>("uiLight1").OnColor);
+                Input(s, 1, false);
+                Assert.Equal(System.Drawing.Color.Red, s.Get<Sunny.UI.UILight>("uiLight2").OnColor);
+
+                s.Call("_allinone_Err", false, "扫码器断开");
+                Assert.True(s.Said("扫码器断开"));
+                Assert.Equal(new[] { "10,True,100,False", "10,False,100,False" }, Outputs(s).Where(o => o.StartsWith("10,")).Skip(1));
+            }
+        }
+
+        [Fact]
+        public void ErpWriteClosesTheOrderOnlyWhenTheMesDoes()
+        {
+            using (var s = new Station(ini => { ini.WriteString("OrderStatus", "Value", "1"); ini.WriteString("OrderNo", "Value", "MO20261201"); }))
+            {
+                s.Click("uibtnClearData_Click_1");
+                Assert.Equal("1", s.Ini.OrderStatus);
+                Assert.Equal("MO20261201", s.Text("uiTxtOrderCode"));
+                Assert.False(s.Said("写入成功"));
+
+                string err = "";
+                Assert.True(new OperManage().UploadCode2(s.Mes.Url, new SCANInfo { prodOrder = "MO20261201", Bigcode = "ERPBOX", smalllist = new List<string> { "ERP000000001" } }, ref err));
+                s.Click("uibtnClearData_Click_1");
+                Assert.True(s.Said("写入成功"));
+                Assert.Equal("0", s.Ini.OrderStatus);
+                Assert.Equal("", s.Text("uiTxtOrderCode"));
+                Assert.Equal(1L, Count("select count(*) from totalinfo"));
+            }
+        }
+
+        [Fact]
+        public void ResetLanesAndQuitWhileRunning()
+        {
+            using (var feed = new ScannerFeed())
+            using (var s = Running(feed))
+            {
+                feed.Send(100, "RST000000001", "RST000000002");
+                Station.WaitFor(() => s.Get<int>("iScanCodeCount") == 2, 5000, "two codes");
+                s.Click("uiBtnReset_Click");
+                Assert.Equal(0, s.Get<int>("iScanCodeCount"));
+                Assert.Empty(s.Get<SCANInfo>("scanInfo").smalllist);
+                Assert.Equal("0", s.Text("uiLBSmallScanTotal"));
+
+                s.Click("uiBtnWritetoKingdee_Click");
+                s.Click("uiFoceTuo_Click");
+                Station.WaitFor(() => Outputs(s).Count(o => o.StartsWith("11,")) == 2, 5000, "lane A then B");
+                Assert.Equal(new[] { "11,False,100,False", "11,True,100,False" }, Outputs(s).Where(o => o.StartsWith("11,")));
+
+                s.Click("uiQuit_Click");
+                Assert.True(s.Said("正在提升中，不可退出程序"));
+                Assert.True(s.Get<bool>("runing"));
+            }
+        }
+
+        [Fact]
+        public void ResizeSpeedAndLogPanes()
+        {
+            using (var s = new Station())
+            {
+                var button = s.Get<Control>("uibtnQueryOrder");
+                float w0 = 0, f0 = 0;
+                s.Do(() => { w0 = button.Width; f0 = button.Font.Size; s.Form.Size = new System.Drawing.Size(s.Get<int>("X") * 3 / 2, s.Get<int>("Y") * 3 / 2); });
+                Assert.InRange(button.Width, w0 * 1.5 - 2, w0 * 1.5 + 1);
+                Assert.InRange(button.Font.Size, f0 * 1.5 - 0.5, f0 * 1.5 + 0.5);
+
+                s.Set("listSpeedTime", new List<DateTime> { DateTime.Now.AddSeconds(-90), DateTime.Now.AddSeconds(-30), DateTime.Now.AddSeconds(-5) });
+                s.Call("timer1_Tick", null, EventArgs.Empty);
+                Assert.Equal("速率 2 个/分", s.Text("uiLbSpeed"));
+                Assert.Equal(2, s.Get<Sunny.UI.UIAnalogMeter>("uiAnalogMeterSpeed").Value);
+
+                s.Do(() => s.Get<TabControl>("uiTabControlLog").SelectedIndex = 1);
+                s.Call("updatelistlog", "系统日志行", "");
+                Assert.Contains("系统日志行", s.Text("uirtSysLog"));
+                Assert.DoesNotContain("系统日志行", s.Text("uirtListLog"));
             }
         }
     }
