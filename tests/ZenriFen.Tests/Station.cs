@@ -178,7 +178,6 @@ namespace ZenriFen.Tests
 
         public void Dispose()
         {
-            try { string d = ""; Do(() => d = Text("uirtListLog") + Text("uirtSysLog") + "\nsmall=" + Text("uiLBSmallScanTotal") + " box=" + Text("uiLBUPBOXTotal") + " tray=" + Text("uilbtraynum") + " up=" + Text("uiUPLoadNum") + " cnt=" + Get<int>("iScanCodeCount") + " boxc=" + Get<int>("iBoxCount") + "\n" + string.Join("\n", Get<ListBox>("ScanListBox").Items.Cast<object>())); File.WriteAllText("/tmp/station-log.txt", d + "\n---\n" + string.Join("\n", Messages)); } catch { }
             stop = true;
             foreach (var t in new[] { "th_save", "th_resend", "th_scan" })
                 try { Get<Thread>(t)?.Abort(); } catch { }
