@@ -36,7 +36,11 @@ namespace ZenriFen.Tests
         public Action<Form> OnDialog;
         public readonly Mes Mes = new Mes();
         readonly HashSet<Form> handled = new HashSet<Form>();
-        Thread ui;
+        /// <summary>
+        /// One UI thread for the whole run: Mono's X11 driver crashes now and then when several
+        /// threads pump messages at once.
+        /// </summary>
+        static readonly Control ui = StartUi();
         volatile bool stop;
 
         /// <summary>
@@ -52,14 +56,21 @@ namespace ZenriFen.Tests
             foreach (var key in new[] { "WebService_Url", "WebChange", "WebDel" })
                 ini.WriteString(key, "Value", Mes.Url);
             settings?.Invoke(ini);
-            var ready = new ManualResetEvent(false);
-            ui = new Thread(() => { Form = new MainForm(); Form.Handle.GetType(); ready.Set(); Application.Run(); });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.IsBackground = true;
-            ui.Start();
-            ready.WaitOne();
+            ui.Invoke(new MethodInvoker(() => { Form = new MainForm(); Form.Handle.GetType(); }));
             new Thread(Watch) { IsBackground = true }.Start();
             if (load) Do(BehindCheck);
+        }
+
+        static Control StartUi()
+        {
+            Control c = null;
+            var ready = new ManualResetEvent(false);
+            var t = new Thread(() => { c = new Control(); c.Handle.GetType(); ready.Set(); Application.Run(); });
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+            ready.WaitOne();
+            return c;
         }
 
         /// <summary>What MainForm_Load does after the dongle check, in its order.</summary>
@@ -182,7 +193,6 @@ namespace ZenriFen.Tests
             foreach (var t in new[] { "th_save", "th_resend", "th_scan" })
                 try { Get<Thread>(t)?.Abort(); } catch { }
             try { Get<BRARERIX.RENVETO.HardWare.HardWareAllInOne>("_allinone")?.Close(); } catch { }
-            try { Form.Invoke(new MethodInvoker(Application.ExitThread)); } catch { }
             Mes.Dispose();
         }
     }
