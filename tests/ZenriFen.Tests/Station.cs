@@ -189,10 +189,17 @@ namespace ZenriFen.Tests
 
         public void Dispose()
         {
+            // The station's threads end at rest, never in the middle of writing config.ini: the
+            // scan loop by itself, the save loop once its queue is empty, then the lane threads.
+            Set("runing", false);
+            Get<Thread>("th_scan")?.Join(3000);
+            WaitFor(() => Get<List<SCANInfo>>("_Lv1_WaitSaveList").Count == 0, 10000, "save queue empty");
+            Thread.Sleep(500);
             stop = true;
-            foreach (var t in new[] { "th_save", "th_resend", "th_scan" })
-                try { Get<Thread>(t)?.Abort(); } catch { }
-            try { Get<BRARERIX.RENVETO.HardWare.HardWareAllInOne>("_allinone")?.Close(); } catch { }
+            foreach (var t in new[] { "th_save", "th_resend" })
+                Get<Thread>(t)?.Abort();
+            Get<BRARERIX.RENVETO.HardWare.HardWareAllInOne>("_allinone")?.Close();
+            Do(Form.Dispose);
             Mes.Dispose();
         }
     }
