@@ -1,24 +1,20 @@
-using System;
+using System.Data;
 
 namespace ZenriFen
 {
-    public partial class ErrorTotalFrm : Sunny.UI.UIForm
+    /// <summary>
+    /// 异常统计: the date range and grid of TotalFrm over the error counters.
+    /// </summary>
+    public class ErrorTotalFrm : TotalFrm
     {
-        MysqlManage mysql = new MysqlManage();
-
         public ErrorTotalFrm()
         {
-            InitializeComponent();
+            this.Text = "异常统计";
         }
 
-        /// <summary>
-        /// 查询事件
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void uibtnQuery_Click(object sender, EventArgs e)
+        protected override DataTable Report(string strStratDay, string strEndDay)
         {
-            dgvTotal.DataSource = mysql.ErrorReport(dtpStart.Value.ToString("yyyy-MM-dd"), dtpEnd.Value.ToString("yyyy-MM-dd"));
+            return mysql.ErrorReport(strStratDay, strEndDay);
         }
     }
 }

@@ -1,10 +1,11 @@
 using System;
+using System.Data;
 
 namespace ZenriFen
 {
     public partial class TotalFrm : Sunny.UI.UIForm
     {
-        MysqlManage mysql = new MysqlManage();
+        protected MysqlManage mysql = new MysqlManage();
 
         public TotalFrm()
         {
@@ -18,7 +19,15 @@ namespace ZenriFen
         /// <param name="e"></param>
         private void uibtnQuery_Click(object sender, EventArgs e)
         {
-            dgvTotal.DataSource = mysql.ProductReport(dtpStart.Value.ToString("yyyy-MM-dd"), dtpEnd.Value.ToString("yyyy-MM-dd"));
+            dgvTotal.DataSource = Report(dtpStart.Value.ToString("yyyy-MM-dd"), dtpEnd.Value.ToString("yyyy-MM-dd"));
+        }
+
+        /// <summary>
+        /// 按日期范围统计
+        /// </summary>
+        protected virtual DataTable Report(string strStratDay, string strEndDay)
+        {
+            return mysql.ProductReport(strStratDay, strEndDay);
         }
     }
 }

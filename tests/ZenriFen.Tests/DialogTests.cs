@@ -20,13 +20,20 @@ namespace ZenriFen.Tests
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         const string Box = "BOX000000000001", S1 = "SMALL0000001", S2 = "SMALL0000002";
 
-        static T F<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
+        static T F<T>(object o, string field)
+        {
+            var t = o.GetType();
+            while (t.GetField(field, Any) == null) t = t.BaseType;
+            return (T)t.GetField(field, Any).GetValue(o);
+        }
 
         static void Txt(object o, string field, string text) => F<Control>(o, field).Text = text;
 
         static void On(object o, string handler)
         {
-            try { o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty }); }
+            var t = o.GetType();
+            while (t.GetMethod(handler, Any) == null) t = t.BaseType;
+            try { t.GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty }); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
         }
 
