@@ -614,9 +614,9 @@ namespace ZenriFen
                         }
                         iniInfo.Temp_Stop_Save = $@"{scanInfo.prodOrder},{scanInfo.Pack},{scanInfo.Bigcode},{codes},{iBoxCount},{scanInfo.trayCode},{scanInfo.checkdate},{firBoxCode}";
                     }
-                    // Records the stop date and tray count, written on every stop whether or not a
+                    // Records the stop time and tray count, written on every stop whether or not a
                     // box was partly filled.
-                    iniInfo.LastBoxCountIndex = $@"{System.DateTime.Now.ToString("yyyy-MM-dd")}|{iTraycount.ToString()}";
+                    iniInfo.LastBoxCountIndex = $@"{System.DateTime.Now.ToString("HH:mm:ss")},{iTraycount.ToString()}";
                     stopScan();//关闭设备
                 }
                 EnableControl(true);

@@ -672,8 +672,9 @@ namespace ZenriFen
         {
             try
             {
-                // Same rule, applied to totalinfo by checkDate.
-                string sql = "delete from totalinfo where DATE_FORMAT(checkDate,'%Y-%m-%d') <?strDate;";
+                // Unlike the other cleanup methods, this one removes only the single day equal to
+                // strDate.
+                string sql = "delete from totalinfo where DATE_FORMAT(checkDate,'%Y-%m-%d') =?strDate;";
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
                  new MySqlParameter("?strDate",strDate ?? ""),
