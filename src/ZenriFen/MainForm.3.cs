@@ -162,6 +162,7 @@ namespace ZenriFen
             bool bFirRepeat = true;
             scanInfo.Bigcode = t1[2];
             scanInfo.trayCode = t1[5];
+            strTrayCode = t1[5];
             iBoxCount = int.Parse(t1[4]);
             firBoxCode = t1[7];
             // Resume is blocked while the saved big box code already exists. Each retry advances

@@ -95,6 +95,9 @@ namespace ZenriFen
                 mysql.SetdelProOrder(del, strProOrder);
                 if (type == Code.CodeType.BIG)
                     code.DeleteByBoxCode(strcode);
+                else
+                    foreach (DataRow row in ((DataTable)dgvCode.DataSource).Rows)
+                        code.DeleteForIDAndIsUpdate(Convert.ToInt32(row["id_"]));
             }
             MessageBox.Show(reply);
         }
