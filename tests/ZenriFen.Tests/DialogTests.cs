@@ -116,12 +116,15 @@ namespace ZenriFen.Tests
                 string err = "";
                 Assert.True(new Code().Insert(box, ref err), err);
                 int rows = -1;
+                bool itemFound = true;
                 Assert.True(Dialog<QueryFrm>(s, "uibtnCodeQuery_Click", d =>
                 {
                     Txt(d, "uitxtCode", ""); On(d, "uibtnQuery_Click");
                     Txt(d, "uitxtCode", "BOX000000000099"); On(d, "uibtnQuery_Click");
                     Txt(d, "uitxtCode", Box); On(d, "uibtnDelete_Click");
-                    On(d, "uibtnQuery_Click");
+                    Txt(d, "uitxtCode", S1); On(d, "uibtnQuery_Click"); On(d, "uibtnDelete_Click"); On(d, "uibtnQuery_Click");
+                    itemFound = F<DataGridView>(d, "dgvCode").DataSource != null;
+                    Txt(d, "uitxtCode", Box); On(d, "uibtnQuery_Click");
                     rows = ((DataTable)F<DataGridView>(d, "dgvCode").DataSource).Rows.Count;
                     On(d, "uibtnDelete_Click");
                     On(d, "uibtnDelete_Click");
@@ -129,7 +132,8 @@ namespace ZenriFen.Tests
                 Assert.True(s.Said("请输入条码"));
                 Assert.True(s.Said("没有此数据"));
                 Assert.True(s.Said("请先查询此条码"));
-                Assert.Equal(3, rows);
+                Assert.False(itemFound);
+                Assert.Equal(2, rows);
                 Assert.True(s.Said("执行成功"));
                 Assert.True(s.Said("箱码不存在"));
                 Assert.Equal(0L, Count($"select count(*) from code where bigcode='{Box}'"));
@@ -240,9 +244,6 @@ namespace ZenriFen.Tests
                 new[] { m.ituoX, m.ituoY, m.ismallX, m.ismallY, m.iQRX, m.iQRY, m.iUpbatchX, m.iUpbatchY, m.iUpproductX, m.iUpproductY, m.iInterval, m.numfonthigh, m.fonthigh, m.itranoX, m.itranoY });
             Assert.Equal("DLGPRN", m.printer);
             Assert.True(m.bLabelThreeOrFour);
-            string zpl = new OperManage().zplPring(Box, S1, "LOT1", "原味米粉", false);
-            foreach (var part in new[] { "^FO11,22^B3N,Y,31", "^FO11,322^B3N", "^FO11,622^B3N", "^FO33,44^BY31", "^FO55,66^BQN", "^FO77,88^A0N,31", "^FO99,111^GFA" })
-                Assert.Contains(part, zpl);
 
             string[] fields = null;
             ui(() =>

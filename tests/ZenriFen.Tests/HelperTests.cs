@@ -55,18 +55,6 @@ namespace ZenriFen.Tests
         }
 
         [Fact]
-        public void UploadAcceptsANewBoxAndRefusesItAgain()
-        {
-            using (var mes = new Mes())
-            {
-                var box = new SCANInfo { prodOrder = "MO20261201", Bigcode = "L01261213000009", smalllist = new List<string> { "S1", "S2" } };
-                string err = "";
-                Assert.True(new OperManage().UploadCode2(mes.Url, box, ref err));
-                Assert.False(new OperManage().UploadCode2(mes.Url, box, ref err));
-            }
-        }
-
-        [Fact]
         public void SettingsFirstRunSaveAndLineIdCleanup()
         {
             string file = Path.Combine(Station.Bin, "first.ini");

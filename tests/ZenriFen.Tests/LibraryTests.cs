@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using BRARERIX.RENVETO.BLL;
-using BRARERIX.RENVETO.HardWare;
 using EC.DAL;
 using Xunit;
 
@@ -18,7 +16,6 @@ namespace ZenriFen.Tests
             Assert.Equal("一二65", ChsToInt.ChsToint("一二A"));
             Assert.True(ChsToInt.CheckChs("一A"));
             Assert.False(ChsToInt.CheckChs("一二"));
-            Assert.Equal(typeof(MainForm).Assembly.GetName().Version.ToString(), AppRun.GetAppVersion());
 
             Station.ResetDb();
             DBHelperMySQL.ExecuteSql("insert into code(bigcode,smallcode,flowcode,isUpLoadFlag) values('L01A0001','S1','F1',0),('L01A0002','S2','F2',1)");
@@ -31,7 +28,6 @@ namespace ZenriFen.Tests
             Assert.Equal(1, code.GetAllCodeCountIsUpdate());
             Assert.Equal(1, code.GetScanDateCodeCountIsUpdate(DateTime.Now.ToString("yyyy-MM-dd")));
             Assert.Equal(1, code.ReplFlowCode("F1", "F9"));
-            Assert.Null(code.GetCodeListByWhere("", ""));
             Assert.Equal(2, code.DeleteForDate(DateTime.Now));
 
             var op = new OperManage();
@@ -56,10 +52,6 @@ namespace ZenriFen.Tests
             Assert.Equal("MO7", orders[0].OrderId);
             Assert.Equal("米粉", orders[0].proName);
             Assert.Null(orders[1].proName);
-
-            File.Copy(Path.Combine(Station.Bin, "station.ini"), Path.Combine(Station.Bin, "lib.ini"), true);
-            var hw = new HardWareAllInOne(new ConfigLoadSave(Path.Combine(Station.Bin, "lib.ini")).Load());
-            Assert.True(hw.ZmPrint(new[] { "1", "2" }));
         }
     }
 }

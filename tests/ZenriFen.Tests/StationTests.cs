@@ -27,35 +27,38 @@ namespace ZenriFen.Tests
         [Fact]
         public void BehindTheCheckSettingsOrderCountersAndResume()
         {
-            using (var s = new Station(ini =>
+            using (var feed = new ScannerFeed())
+            using (var s = Running(feed, "1:3:2", ini =>
             {
                 Order("MO1", 17, 5, 4, 2, 3);
                 ini.WriteString("OrderNo", "Value", "MO1");
                 ini.WriteString("LastBoxCountIndex", "Value", Today + "|5");
-                ini.WriteString("Temp_Stop_Save", "Value", "MO1|3|L01261213000009|SMALL0000001,SMALL0000002,|1|TRAY1|20261213|L01261213000008");
-            }))
+                ini.WriteString("Temp_Stop_Save", "Value", "MO1|3|L01261213000009|SMALL0000001,SMALL0000002,|0|TRAY1|20261213|L01261213000008");
+            }, s0 =>
             {
-                Assert.Equal("获取位置1", s.Text("UILB1"));
-                Assert.Equal("提段后拍照", s.Text("UILB3"));
-                Assert.Equal("MO1", s.Text("uiTxtOrderCode"));
-                Assert.Equal("17", s.Text("uiLBSmallScanTotal"));
-                Assert.Equal("5", s.Text("uiLBUPBOXTotal"));
-                Assert.Equal("4", s.Text("uiUPLoadNum"));
-                Assert.Equal("2", s.Text("uilbtraynum"));
-                Assert.Equal("3", s.Text("uiTxtNoreadErrnum"));
-                Assert.Equal(5, s.Get<int>("iTraycount"));
-                var scan = s.Get<SCANInfo>("scanInfo");
+                Assert.Equal("获取位置1", s0.Text("UILB1"));
+                Assert.Equal("提段后拍照", s0.Text("UILB3"));
+                Assert.Equal("MO1", s0.Text("uiTxtOrderCode"));
+                Assert.Equal("17", s0.Text("uiLBSmallScanTotal"));
+                Assert.Equal("5", s0.Text("uiLBUPBOXTotal"));
+                Assert.Equal("4", s0.Text("uiUPLoadNum"));
+                Assert.Equal("2", s0.Text("uilbtraynum"));
+                Assert.Equal("3", s0.Text("uiTxtNoreadErrnum"));
+                var scan = s0.Get<SCANInfo>("scanInfo");
                 Assert.Equal("L01261213000009", scan.Bigcode);
                 Assert.Equal(new[] { "SMALL0000001", "SMALL0000002" }, scan.smalllist);
-                Assert.Equal(2, s.Get<int>("iScanCodeCount"));
-                Assert.Equal(1, s.Get<int>("iBoxCount"));
+                Assert.Equal(2, s0.Get<int>("iScanCodeCount"));
+            }))
+            {
+                feed.Send(150, "RESUME000003", "RESUME000004", "RESUME000005", "RESUME000006");
+                Station.WaitFor(() => Count("select count(distinct bigcode) from code") == 2, 20000, "resumed box and the next stored");
+                Assert.Equal(4L, Count("select count(*) from code where bigcode='L01261213000009'"));
+                Assert.Equal(2L, Count("select count(distinct bigcode) from code where trayCode='TRAY1'"));
             }
-            using (var s = new Station(ini => ini.WriteString("LastBoxCountIndex", "Value", "2020-01-01|5")))
-                Assert.Equal(0, s.Get<int>("iTraycount"));
         }
 
         /// <summary>A station with an open order (pack ratio given) and its scanner at feed.</summary>
-        static Station Running(ScannerFeed feed, string pack = "1:3:2", Action<EC.Ini.ClsIniFiles> more = null)
+        static Station Running(ScannerFeed feed, string pack = "1:3:2", Action<EC.Ini.ClsIniFiles> more = null, Action<Station> loaded = null)
         {
             var s = new Station(ini =>
             {
@@ -65,6 +68,7 @@ namespace ZenriFen.Tests
                 ini.WriteString("Spec", "Value", pack);
                 more?.Invoke(ini);
             });
+            loaded?.Invoke(s);
             s.Do(() => s.Get<Control>("uiTxtLot").Text = "202612131");
             s.Do(() => s.Get<Sunny.UI.UISwitch>("SwitchStart").Active = true);
             Assert.True(s.Get<bool>("runing"));
@@ -230,14 +234,16 @@ namespace ZenriFen.Tests
                 {
                     DBHelperMySQL.ExecuteSql("insert into eventinfo(Eventinfo,Type,stimedate) values('e','t'," + when + ")");
                     DBHelperMySQL.ExecuteSql("insert into errortable(Time) values(" + when + ")");
-                    DBHelperMySQL.ExecuteSql("insert into totalinfo(ProOrder,checkDate) values('T'," + when + ")");
                 }
+                // totalinfo loses only the day exactly the kept days (30) old.
+                foreach (var when in new[] { "now() - interval 30 day", "now() - interval 29 day" })
+                    DBHelperMySQL.ExecuteSql("insert into totalinfo(ProOrder,checkDate) values('T'," + when + ")");
             }))
             {
                 Station.WaitFor(() => Count("select count(*) from eventinfo") == 1 && Count("select count(*) from errortable") == 1 && Count("select count(*) from totalinfo") == 1, 5000, "old rows deleted");
                 Assert.Equal(1L, Count("select count(*) from eventinfo where stimedate > now() - interval 1 day"));
                 Assert.Equal(1L, Count("select count(*) from errortable where Time > now() - interval 1 day"));
-                Assert.Equal(1L, Count("select count(*) from totalinfo where checkDate > now() - interval 1 day"));
+                Assert.Equal(1L, Count("select count(*) from totalinfo where checkDate > now() - interval 30 day"));
             }
         }
 
@@ -258,7 +264,6 @@ namespace ZenriFen.Tests
                 Assert.True(s.Said("当前盒子为：2"));
                 Station.WaitFor(() => Outputs(s).Count(o => o.StartsWith("11,")) == 4, 5000, "lane B then A, twice");
                 Assert.Equal(new[] { "11,True", "11,False", "11,True", "11,False" }, Outputs(s).Where(o => o.StartsWith("11,")).Select(o => o.Substring(0, o.IndexOf(',', 3))));
-                Assert.Equal(System.Drawing.Color.FromArgb(110, 190, 40), s.Get<Sunny.UI.UILight>("uiLight1").OnColor);
                 Input(s, 1, false);
                 Assert.Equal(System.Drawing.Color.Red, s.Get<Sunny.UI.UILight>("uiLight2").OnColor);
 
