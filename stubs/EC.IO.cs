@@ -31,7 +31,6 @@ namespace EC.IO.EC_AD_USB4750
 
         public string ErrDes = "";
 
-        private readonly Dictionary<int, bool> _outputs = new Dictionary<int, bool>();
         private readonly List<string> _log = new List<string>();
 
         public EC_AD_USB4750(short cardNo, bool x)
@@ -49,13 +48,12 @@ namespace EC.IO.EC_AD_USB4750
         }
 
         /// <summary>
-        /// Records the level the output was set to and the call as "index,value,timeout,change".
+        /// Records the call as "index,value,timeout,change".
         /// </summary>
         public bool SetOutPut(int index, int timeout, bool value, bool change)
         {
             lock (_log)
             {
-                _outputs[index] = value;
                 _log.Add(index + "," + value + "," + timeout + "," + change);
             }
             return true;

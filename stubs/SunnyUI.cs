@@ -183,14 +183,11 @@ namespace Sunny.UI
 
     public class UISwitch : CheckBox
     {
-        public delegate void OnValueChanged(object sender, bool value);
-
         private string _activeText = "";
         private string _inActiveText = "";
 
         public Rectangle ZoomScaleRect { get; set; }
         public event EventHandler ActiveChanged;
-        public event OnValueChanged ValueChanged;
 
         public UISwitch()
         {
@@ -226,7 +223,6 @@ namespace Sunny.UI
             base.OnCheckedChanged(e);
             ShowState();
             ActiveChanged?.Invoke(this, EventArgs.Empty);
-            ValueChanged?.Invoke(this, Checked);
         }
     }
 
@@ -270,8 +266,6 @@ namespace Sunny.UI
     public class UIToolTip : ToolTip
     {
         public Rectangle ZoomScaleRect { get; set; }
-
-        public UIToolTip() { }
 
         public UIToolTip(IContainer container) : base(container) { }
     }
