@@ -31,14 +31,14 @@ namespace EC.Ini
                 foreach (string raw in File.ReadAllLines(_path, _enc))
                 {
                     string line = raw.Trim();
-                    if (line.StartsWith("[") && line.EndsWith("]"))
+                    string name = SectionOf(line);
+                    if (name != null)
                     {
-                        inSection = string.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
+                        inSection = string.Equals(name, section, StringComparison.OrdinalIgnoreCase);
                         continue;
                     }
-                    int eq = line.IndexOf('=');
-                    if (inSection && eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
-                        return line.Substring(eq + 1).Trim();
+                    if (inSection && Sets(line, key))
+                        return line.Substring(line.IndexOf('=') + 1).Trim();
                 }
                 return def;
             }
@@ -57,9 +57,7 @@ namespace EC.Ini
                 int start = -1;
                 for (int i = 0; i < lines.Count; i++)
                 {
-                    string line = lines[i].Trim();
-                    if (line.StartsWith("[") && line.EndsWith("]") &&
-                        string.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase))
+                    if (string.Equals(SectionOf(lines[i].Trim()), section, StringComparison.OrdinalIgnoreCase))
                     {
                         start = i;
                         break;
@@ -77,10 +75,9 @@ namespace EC.Ini
                     for (int i = start + 1; i < lines.Count; i++)
                     {
                         string line = lines[i].Trim();
-                        if (line.StartsWith("[") && line.EndsWith("]")) break;
+                        if (SectionOf(line) != null) break;
                         if (line.Length > 0) insertAt = i + 1;
-                        int eq = line.IndexOf('=');
-                        if (eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                        if (Sets(line, key))
                         {
                             lines[i] = entry;
                             done = true;
@@ -91,6 +88,19 @@ namespace EC.Ini
                 }
                 File.WriteAllLines(_path, lines, _enc);
             }
+        }
+
+        /// <summary>The name in a "[name]" line, or null for any other line.</summary>
+        private static string SectionOf(string line)
+        {
+            return line.StartsWith("[") && line.EndsWith("]") ? line.Substring(1, line.Length - 2).Trim() : null;
+        }
+
+        /// <summary>Whether a "key=value" line sets key (names compared ignoring case).</summary>
+        private static bool Sets(string line, string key)
+        {
+            int eq = line.IndexOf('=');
+            return eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

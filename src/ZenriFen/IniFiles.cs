@@ -1,3 +1,4 @@
+using BRARERIX.RENVETO.BLL;
 using EC.Ini;
 
 namespace ZenriFen
@@ -16,8 +17,7 @@ namespace ZenriFen
         /// </summary>
         public int ReadInteger(string section, string key, int def)
         {
-            int ret;
-            return int.TryParse(ReadString(section, key, def.ToString()), out ret) ? ret : def;
+            return StrToAny.Str2Int(ReadString(section, key, def.ToString()), def);
         }
 
         public void WriteInteger(string section, string key, int value)
