@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
@@ -11,35 +10,18 @@ using BRARERIX.RENVETO.Entities;
 using BRARERIX.RENVETO.HardWare;
 using EC.DAL;
 using Xunit;
+using static ZenriFen.Tests.Station;
 
 namespace ZenriFen.Tests
 {
     /// <summary>The station's dialogs, opened by MainForm's buttons, against MariaDB and the MES stand-in.</summary>
     public class DialogTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         const string Box = "BOX000000000001", S1 = "SMALL0000001", S2 = "SMALL0000002";
 
-        static T F<T>(object o, string field)
-        {
-            var t = o.GetType();
-            while (t.GetField(field, Any) == null) t = t.BaseType;
-            return (T)t.GetField(field, Any).GetValue(o);
-        }
-
-        static void Txt(object o, string field, string text) => F<Control>(o, field).Text = text;
-
-        static void On(object o, string handler)
-        {
-            var t = o.GetType();
-            while (t.GetMethod(handler, Any) == null) t = t.BaseType;
-            try { t.GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty }); }
-            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
+        static void Txt(object o, string field, string text) => Field<Control>(o, field).Text = text;
 
         static void Exec(string sql) => DBHelperMySQL.ExecuteSql(sql);
-
-        static long Count(string sql) => Convert.ToInt64(Station.Scalar(sql));
 
         /// <summary>
         /// Clicks MainForm's handler; a password prompt gets password, a dialog of type T gets steps
@@ -90,11 +72,11 @@ namespace ZenriFen.Tests
                 Assert.True(Dialog<ChangeCodeFrm>(s, "uibtnDel_Click", d =>
                 {
                     Txt(d, "uitxtOld", S1); Txt(d, "uitxtNew", "SMALL0000009"); On(d, "uibtnChange_Click");
-                    Assert.Contains("执行成功", F<Control>(d, "uitxtResult").Text);
+                    Assert.Contains("执行成功", Field<Control>(d, "uitxtResult").Text);
                     Txt(d, "uitxtOld", Box); Txt(d, "uitxtNew", "BOX000000000002"); On(d, "uibtnChange_Click");
-                    Assert.Contains("执行成功", F<Control>(d, "uitxtResult").Text);
+                    Assert.Contains("执行成功", Field<Control>(d, "uitxtResult").Text);
                     Txt(d, "uitxtOld", "SMALL0000077"); Txt(d, "uitxtNew", "SMALL0000078"); On(d, "uibtnChange_Click");
-                    unknownReply = F<Control>(d, "uitxtResult").Text;
+                    unknownReply = Field<Control>(d, "uitxtResult").Text;
                     Txt(d, "uitxtOld", ""); On(d, "uibtnChange_Click");
                 }));
                 Assert.Equal(1L, Count("select count(*) from productinfo where StrUnique='SMALL0000009' and RenvetoCode='BOX000000000002'"));
@@ -123,9 +105,9 @@ namespace ZenriFen.Tests
                     Txt(d, "uitxtCode", "BOX000000000099"); On(d, "uibtnQuery_Click");
                     Txt(d, "uitxtCode", Box); On(d, "uibtnDelete_Click");
                     Txt(d, "uitxtCode", S1); On(d, "uibtnQuery_Click"); On(d, "uibtnDelete_Click"); On(d, "uibtnQuery_Click");
-                    itemFound = F<DataGridView>(d, "dgvCode").DataSource != null;
+                    itemFound = Field<DataGridView>(d, "dgvCode").DataSource != null;
                     Txt(d, "uitxtCode", Box); On(d, "uibtnQuery_Click");
-                    rows = ((DataTable)F<DataGridView>(d, "dgvCode").DataSource).Rows.Count;
+                    rows = ((DataTable)Field<DataGridView>(d, "dgvCode").DataSource).Rows.Count;
                     On(d, "uibtnDelete_Click");
                     On(d, "uibtnDelete_Click");
                 }));
@@ -148,10 +130,10 @@ namespace ZenriFen.Tests
             DataTable t = null;
             Assert.True(Dialog<T>(s, handler, d =>
             {
-                F<DateTimePicker>(d, "dtpStart").Value = from;
-                F<DateTimePicker>(d, "dtpEnd").Value = to;
+                Field<DateTimePicker>(d, "dtpStart").Value = from;
+                Field<DateTimePicker>(d, "dtpEnd").Value = to;
                 On(d, "uibtnQuery_Click");
-                t = (DataTable)F<DataGridView>(d, "dgvTotal").DataSource;
+                t = (DataTable)Field<DataGridView>(d, "dgvTotal").DataSource;
             }));
             return t;
         }
@@ -193,7 +175,7 @@ namespace ZenriFen.Tests
                 Assert.False(Dialog<ParamFrm>(s, "uibtnParam_Click", d => { }, "wrong"));
                 Assert.True(Dialog<ParamFrm>(s, "uibtnParam_Click", d =>
                 {
-                    var info = (IniConfigInfo)F<PropertyGrid>(d, "propertyGrid1").SelectedObject;
+                    var info = (IniConfigInfo)Field<PropertyGrid>(d, "propertyGrid1").SelectedObject;
                     info.ChangeABTimeLenth = "4321";
                     info.KicksTime = "250";
                     On(d, "uibtnSave_Click");
@@ -202,7 +184,7 @@ namespace ZenriFen.Tests
                 Assert.Equal("4321", saved.ChangeABTimeLenth);
                 Assert.Equal("250", saved.KicksTime);
                 Assert.Equal("4321", s.Ini.ChangeABTimeLenth);
-                Assert.Equal("4321", F<IniConfigInfo>(dev, "iniinfo").ChangeABTimeLenth);
+                Assert.Equal("4321", Field<IniConfigInfo>(dev, "iniinfo").ChangeABTimeLenth);
                 Assert.Equal(250, dev.KicksTimeOut);
             }
         }
@@ -235,7 +217,7 @@ namespace ZenriFen.Tests
                 { "uifonthight", 25 }, { "uiITrayNox", 123 }, { "uiITrayNoy", 456 } };
             ui(() =>
             {
-                foreach (var kv in layout) F<Sunny.UI.UIIntegerUpDown>(bar, kv.Key).Value = kv.Value;
+                foreach (var kv in layout) Field<Sunny.UI.UIIntegerUpDown>(bar, kv.Key).Value = kv.Value;
                 Txt(bar, "cmbPrinter", "DLGPRN");
                 On(bar, "uiSavePrint_Click");
             });
@@ -250,7 +232,7 @@ namespace ZenriFen.Tests
             {
                 Txt(bar, "uitxtTray", Box); Txt(bar, "uitxtSmall", ""); Txt(bar, "uitxtPName", ""); Txt(bar, "uitxtBatch", "");
                 On(bar, "uibtnQuery_Click");
-                fields = new[] { "uitxtTray", "uitxtSmall", "uitxtPName", "uitxtBatch" }.Select(f => F<Control>(bar, f).Text).ToArray();
+                fields = new[] { "uitxtTray", "uitxtSmall", "uitxtPName", "uitxtBatch" }.Select(f => Field<Control>(bar, f).Text).ToArray();
                 On(bar, "uibtnPrint_Click");
             });
             Assert.Equal(new[] { Box, S1, "原味米粉", "MO1" }, fields);
@@ -260,7 +242,7 @@ namespace ZenriFen.Tests
             ui(() =>
             {
                 On(bar, "uiBtnClear_Click");
-                fields = new[] { "uitxtTray", "uitxtSmall", "uitxtPName", "uitxtBatch" }.Select(f => F<Control>(bar, f).Text).ToArray();
+                fields = new[] { "uitxtTray", "uitxtSmall", "uitxtPName", "uitxtBatch" }.Select(f => Field<Control>(bar, f).Text).ToArray();
                 On(bar, "uibtnQuit_Click");
             });
             Assert.All(fields, f => Assert.Equal("", f));

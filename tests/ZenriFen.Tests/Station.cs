@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
@@ -186,6 +187,25 @@ namespace ZenriFen.Tests
         }
 
         public static object Scalar(string sql) => DBHelperMySQL.GetSingle(sql);
+
+        public static long Count(string sql) => Convert.ToInt64(Scalar(sql));
+
+        /// <summary>A field of o, declared on its type or a base type, whatever its access.</summary>
+        public static T Field<T>(object o, string field)
+        {
+            var t = o.GetType();
+            while (t.GetField(field, Any) == null) t = t.BaseType;
+            return (T)t.GetField(field, Any).GetValue(o);
+        }
+
+        /// <summary>Calls o's event handler with (o, EventArgs.Empty), rethrowing what it throws.</summary>
+        public static void On(object o, string handler)
+        {
+            var t = o.GetType();
+            while (t.GetMethod(handler, Any) == null) t = t.BaseType;
+            try { t.GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty }); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
 
         public void Dispose()
         {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using BRARERIX.RENVETO.HardWare;
 using EC.DAL;
 using Xunit;
+using static ZenriFen.Tests.Station;
 
 namespace ZenriFen.Tests
 {
@@ -78,8 +79,7 @@ namespace ZenriFen.Tests
         /// <summary>What the IO card stand-in was told: "index,value,timeout,change".</summary>
         static List<string> Outputs(Station s)
         {
-            var card = typeof(HardWareAllInOne).GetField("pci1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(s.Get<HardWareAllInOne>("_allinone"));
-            var log = (List<string>)card.GetType().GetField("_log", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(card);
+            var log = Field<List<string>>(Field<object>(s.Get<HardWareAllInOne>("_allinone"), "pci1"), "_log");
             lock (log) return log.ToList();
         }
 
@@ -91,8 +91,6 @@ namespace ZenriFen.Tests
 
         static string[] Jobs() => Directory.Exists(Path.Combine(Station.Bin, "printers", "ZPL"))
             ? Directory.GetFiles(Path.Combine(Station.Bin, "printers", "ZPL")).OrderBy(f => f).Select(File.ReadAllText).ToArray() : new string[0];
-
-        static long Count(string sql) => Convert.ToInt64(Station.Scalar(sql));
 
         [Fact]
         public void ProductionPacksBoxesAndTraysAndStopSavesState()
@@ -141,10 +139,6 @@ namespace ZenriFen.Tests
             }
         }
 
-        static object Field(object o, string name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
-
-        static void Handler(object o, string name) => o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-
         [Fact]
         public void WorkOrderChosenFromTheMesList()
         {
@@ -154,13 +148,13 @@ namespace ZenriFen.Tests
                 bool keptOpen = false;
                 s.OnDialog = f =>
                 {
-                    var grid = (DataGridView)Field(f, "dgvOrder");
+                    var grid = Field<DataGridView>(f, "dgvOrder");
                     listed = grid.Rows.Count;
                     grid.ClearSelection();
-                    Handler(f, "uibtnOK_Click");
+                    On(f, "uibtnOK_Click");
                     keptOpen = f.DialogResult == DialogResult.None && !f.IsDisposed;
                     grid.Rows[1].Selected = true;
-                    Handler(f, "uibtnOK_Click");
+                    On(f, "uibtnOK_Click");
                 };
                 s.Click("uibtnQueryOrder_Click");
                 Assert.Equal(3, listed);
