@@ -58,7 +58,7 @@ namespace ZenriFen
                     try
                     {
                         // A true result marks the row 1. A false result or any exception marks it
-                        // 9.
+                        // 9. The box's code rows take the same mark, so GetNotUpload moves on.
                         if (this.op.UploadCode2(iniInfo.WebService_Url, upinfo, ref ErrorMsg))
                         {
                             // Invoke runs the log update on the UI thread that owns the form's
@@ -67,21 +67,23 @@ namespace ZenriFen
                             {
                                 updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传成功", "Purple");
                             }));
-                            updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传成功", "Purple");
                             this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 1, ref ErrorMsg);//更新到mysql表成功状态
+                            this._code.UpdateUpLoadFlag(upinfo.Bigcode, 1);
                         }
                         else
                         {
                             this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
+                            this._code.UpdateUpLoadFlag(upinfo.Bigcode, 9);
                             updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传失败", "Purple");
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         // An exception takes the same path as a refused upload, so the row is
-                        // still marked 9.
+                        // still marked 9, and its message is logged.
                         this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
-                        updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传失败", "Purple");
+                        this._code.UpdateUpLoadFlag(upinfo.Bigcode, 9);
+                        updatelistlog("大码" + upinfo.Bigcode + ex.Message + "-------重新上传失败", "Purple");
                     }
                 }
                 // Waits one second after every pass, even when nothing is pending, so the database

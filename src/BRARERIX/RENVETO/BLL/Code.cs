@@ -223,7 +223,7 @@ namespace BRARERIX.RENVETO.BLL
                 }
                 catch (Exception ex)
                 {
-                    return 0;
+                    return -1;
                 }
                 if (ds == null || ds.Tables.Count <= 0) return 0;
                 string res = "";
@@ -280,20 +280,37 @@ namespace BRARERIX.RENVETO.BLL
         {
                 if (InsertInputDetail(info, ref error))
                 {
+                    bool bResult = true;
                     foreach (string smallcode in info.smalllist)
                     {
                         if(!ChksmallExist(smallcode))
-                            InsertSmall(info.Bigcode, smallcode, ref error);
+                            bResult &= InsertSmall(info.Bigcode, smallcode, ref error);
                         else
-                            UpdateSmall(info.Bigcode, smallcode, ref error);
+                            bResult &= UpdateSmall(info.Bigcode, smallcode, ref error);
                     }
-                    
-                    return true;
+                    // The item rows carry the box's upload state, so GetNotUpload finds only boxes
+                    // that did not reach the MES.
+                    if (info.bUpstatus) bResult &= UpdateUpLoadFlag(info.Bigcode, 1) > 0;
+                    return bResult;
                 }
                 else
                 {
                     return false;
                 }
+        }
+        /// <summary>
+        /// Sets the upload state of every row of a box: 1 uploaded, 9 refused on resend.
+        /// </summary>
+        public int UpdateUpLoadFlag(string bigcode, int flag)
+        {
+            try
+            {
+                return DBHelperMySQL.ExecuteSql("update code set isUpLoadFlag=?flag where bigcode=?bigcode", new MySqlParameter("?flag", flag), new MySqlParameter("?bigcode", bigcode ?? ""));
+            }
+            catch
+            {
+                return 0;
+            }
         }
         public bool UpdateSmall(string tuocode,string smallboxcode, ref string error)
         {
@@ -437,7 +454,7 @@ namespace BRARERIX.RENVETO.BLL
         {
             try
             {
-                string strSql = "select top 10000 row_number() over( order by id_) as ID,smallcode as flowcode,idate as date_ ,itime as hour_,bigcode as tuocode,pack,gg,product as 产品代码,proname as 产品名称,warehouse as 仓库,prodOrder as 订单号,IFNULL(isUpLoadFlag,0) as isUpLoadFlag,method,reason from code where IFNULL(isUpLoadFlag,0)=0;";
+                string strSql = "select row_number() over( order by id_) as ID,smallcode as flowcode,idate as date_ ,itime as hour_,bigcode as tuocode,pack,gg,product as 产品代码,proname as 产品名称,warehouse as 仓库,prodOrder as 订单号,IFNULL(isUpLoadFlag,0) as isUpLoadFlag,method,reason,product as T_id,`order` as BATCH_ID,warehouse as WAREHOUSE,bigcode as T_code,produceLine as LINE,pack as PACKAGE_ID,prodOrder as TRAY_ID,gg as T_SPEC,trayCode as Tray_code,DATE_FORMAT(idate,'%Y-%m-%d') as T_RecDate,checkdate as T_Recheck from code where IFNULL(isUpLoadFlag,0)=0 limit 10000;";
 
                 DataSet ds = new DataSet();
                 try

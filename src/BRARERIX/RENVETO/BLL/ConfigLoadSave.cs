@@ -308,10 +308,10 @@ namespace BRARERIX.RENVETO.BLL
             _ini.WriteString("LastBoxCountIndex", "Value", info.LastBoxCountIndex);
 
             // The order and product fields are written on every Save. Saving an object whose order
-            // fields are empty therefore clears the current order in the file. BatchNo is not
-            // written here.
+            // fields are empty therefore clears the current order in the file.
             _ini.WriteString("OrderStatus", "Value", info.OrderStatus);
             _ini.WriteString("OrderNo", "Value", info.OrderNo);
+            _ini.WriteString("BatchNo", "Value", info.BatchNo);
             _ini.WriteString("ProductId", "Value", info.ProductId);
             _ini.WriteString("ProductName", "Value", info.ProductName);
             _ini.WriteString("ProductDate", "Value", info.ProductDate);

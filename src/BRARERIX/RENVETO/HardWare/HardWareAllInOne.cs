@@ -93,16 +93,15 @@ namespace BRARERIX.RENVETO.HardWare
             #endregion
             #region 参数
             ChangeABTimeOut = 500;
-            // Defaults apply when parsing fails. All three values are parsed inside one try, so a
-            // throw on the first leaves the later ones at their defaults. NoReadKicksTimeOut then
-            // stays 0.
+            // Defaults apply when parsing fails, to each value on its own, so an empty
+            // ChangeABTimeOut does not leave the kick delays at 0.
             BoxFullTimerOut = 500;
             KicksTimeOut = 0;
             try
             {
-                ChangeABTimeOut = StrToAny.Str2Int(iniinfo.ChangeABTimeOut);
-                KicksTimeOut = StrToAny.Str2Int(iniinfo.KicksTime);
-                NoReadKicksTimeOut = StrToAny.Str2Int(iniinfo.Io_NOREADWarntm);
+                ChangeABTimeOut = StrToAny.Str2Int(iniinfo.ChangeABTimeOut, ChangeABTimeOut);
+                KicksTimeOut = StrToAny.Str2Int(iniinfo.KicksTime, KicksTimeOut);
+                NoReadKicksTimeOut = StrToAny.Str2Int(iniinfo.Io_NOREADWarntm, NoReadKicksTimeOut);
             }
             catch
             {
@@ -214,18 +213,18 @@ namespace BRARERIX.RENVETO.HardWare
 
         }
         /// <summary>
-        /// This overload drives the warning output and optionally the sound output. It does not
-        /// touch the running output.
+        /// This overload switches off the warning output and optionally the sound output. It does
+        /// not touch the running output.
         /// </summary>
         public void PciOut_Stop(bool sound)
         {
-            Pci7230_OutPut(StrToAny.Str2Int(iniinfo.Io_Warining_Index, 0), 100, true, false);
+            Pci7230_OutPut(StrToAny.Str2Int(iniinfo.Io_Warining_Index, 0), 100, false, false);
             //语音
             if (sound)
             {
                 if (iniinfo.networkerror_outputbz.ToLower() == "true")
                 {
-                    Pci7230_OutPut(StrToAny.Str2Int(iniinfo.Io_Sound_Index, 0), 100, true, false);
+                    Pci7230_OutPut(StrToAny.Str2Int(iniinfo.Io_Sound_Index, 0), 100, false, false);
                 }
             }
         }
