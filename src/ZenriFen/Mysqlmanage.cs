@@ -261,8 +261,7 @@ namespace ZenriFen
                 // is therefore also matched against StrUnique.
                 sql = "delete from productinfo where StrUnique=?Code;";
                 if (codetype == CodeType.TRAY) sql = "delete from productinfo where TrayCode=?Code;";
-                // This first row count alone decides delresult below. A delete that removes rows
-                // only in the later statement still reports false.
+                // delresult below is true when this or a later statement removed rows.
                 _del.delsmallnum = DBHelperMySQL.ExecuteSql(sql, paras);
                 if (codetype == CodeType.BIG)
                 {
@@ -275,12 +274,12 @@ namespace ZenriFen
                     // Only rows on the pallet that carry no box code are counted as boxes here.
                     sql = "delete from productinfo where TrayCode=?Code and RenvetoCode='';";
                     _del.delboxnum = DBHelperMySQL.ExecuteSql(sql, paras);
-                    // A pallet is counted as deleted (1) only when this second statement removed
-                    // something. Otherwise deltraynum keeps the value DelEntity was created with.
-                    if(_del.delboxnum>0) _del.deltraynum = 1;
+                    // A pallet is counted as deleted (1) when either statement removed its rows.
+                    // Otherwise deltraynum keeps the value DelEntity was created with.
+                    if(_del.delsmallnum + _del.delboxnum>0) _del.deltraynum = 1;
                 }
 
-                if(_del.delsmallnum>0)
+                if(_del.delsmallnum + _del.delboxnum>0)
                     _del.delresult = true;
                 else
                     _del.delresult = false;
@@ -377,13 +376,13 @@ namespace ZenriFen
 
         public DataTable HourReport(string strDay)
         {
-            string strSql = string.Format("SELECT ProName,Product,count( Product ) AS scancount '{0}' GROUP BY ProName,Product;", MySqlHelper.EscapeString(strDay ?? ""));
+            string strSql = "SELECT ProName,Product,count( Product ) AS scancount from eventcode WHERE DATE_FORMAT(CheckDate,'%Y-%m-%d')=?day GROUP BY ProName,Product;";
             try
             {
                 DataSet Ds;
                 try
                 {
-                    Ds = DBHelperMySQL.Query(strSql, 600);
+                    Ds = DBHelperMySQL.Query(strSql, new MySqlParameter("?day", strDay ?? ""));
 
                 }
                 catch (Exception)
@@ -463,10 +462,11 @@ namespace ZenriFen
             {
                 // Escaped once and reused by both query forms below.
                 string safeCode = MySqlHelper.EscapeString(strCode ?? "");
-                string strSql = string.Format(" SELECT eventcode.BoxCode,eventcode.TrayCode,eventcode.SmallCode,eventcode.ProOrder,eventinfo.Type,eventinfo.Eventinfo,eventcode.Pack,productinfo.Product,productinfo.ProName,eventinfo.Time from eventcode, productinfo,eventinfo WHERE productinfo.StrUnique=eventcode.SmallCode and `eventcode`.`BoxCode`='{0}';", safeCode);
+                string strSql = string.Format(" SELECT eventcode.BoxCode,eventcode.TrayCode,eventcode.SmallCode,eventcode.ProOrder,eventinfo.Type,eventinfo.Eventinfo,eventcode.Pack,productinfo.Product,productinfo.ProName,eventinfo.Time from productinfo, eventcode left join eventinfo on eventinfo.Eventinfo=eventcode.SmallCode WHERE productinfo.StrUnique=eventcode.SmallCode and `eventcode`.`BoxCode`='{0}';", safeCode);
                 
-                // The query text depends on bTray; both forms join on the item code.
-                if (!bTray) strSql = string.Format(" SELECT eventcode.BoxCode,eventcode.TrayCode,eventcode.SmallCode,eventcode.ProOrder,productinfo.Pack,productinfo.Product,productinfo.ProName,eventinfo.Type,eventinfo.Eventinfo,eventinfo.Time from eventcode, productinfo,eventinfo WHERE productinfo.StrUnique=eventcode.SmallCode and `eventcode`.`TrayCode`='{0}';", safeCode);
+                // The query text depends on bTray: a box code, or else an item code. Both forms join
+                // on the item code, and each item row carries the events recorded for that code.
+                if (!bTray) strSql = string.Format(" SELECT eventcode.BoxCode,eventcode.TrayCode,eventcode.SmallCode,eventcode.ProOrder,productinfo.Pack,productinfo.Product,productinfo.ProName,eventinfo.Type,eventinfo.Eventinfo,eventinfo.Time from productinfo, eventcode left join eventinfo on eventinfo.Eventinfo=eventcode.SmallCode WHERE productinfo.StrUnique=eventcode.SmallCode and `eventcode`.`SmallCode`='{0}';", safeCode);
 
                 DataSet Ds;
                 try

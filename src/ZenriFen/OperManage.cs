@@ -60,9 +60,10 @@ namespace ZenriFen
                 upcode += ";";
             }
             // Item codes are joined with a trailing ';', so ["A","B"] becomes "A;B;" and an empty
-            // list becomes "". txtscode is always sent empty.
-            string paramjson =string.Format("{{\"prodOrder\":\"{0}\",\"selBatch\":\"{1}\",\"selInware\":\"{2}\",\"selProfrom\":\"{3}\",\"TxtBarcode\":\"{4}\",\"txtbcodedate\":\"{5}\",\"txtptranCode\":\"{6}\",\"txtqname\":\"{7}\",\"txtscode\":\"{8}\",\"txtsdate\":\"{9}\",\"txtscannum\":\"{10}\",\"txtsmallcode\":\"{11}\"}}",
-                upModel.prodOrder, upModel.BatchId, upModel.Warehouse, upModel.Product, upModel.Bigcode, upModel.InputDate,upModel.trayCode,upModel.ProduceLine,"",upModel.checkdate,upModel.Pack,upcode);
+            // list becomes "". txtscode is always sent empty. A missing field is sent as "".
+            string paramjson = JsonConvert.SerializeObject(new { prodOrder = upModel.prodOrder ?? "", selBatch = upModel.BatchId ?? "", selInware = upModel.Warehouse ?? "", selProfrom = upModel.Product ?? "",
+                TxtBarcode = upModel.Bigcode ?? "", txtbcodedate = upModel.InputDate ?? "", txtptranCode = upModel.trayCode ?? "", txtqname = upModel.ProduceLine ?? "", txtscode = "",
+                txtsdate = upModel.checkdate ?? "", txtscannum = upModel.Pack ?? "", txtsmallcode = upcode });
 
             postdata.Add("paramjson", paramjson);
             retstr = HttpPost.Post(UpUrl, postdata);
