@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Text;
-using System.Web;
 
 namespace ZenriFen
 {
@@ -20,7 +19,9 @@ namespace ZenriFen
             foreach (KeyValuePair<string, string> kv in fields)
             {
                 if (body.Length > 0) body.Append('&');
-                body.Append(HttpUtility.UrlEncode(kv.Key, Encoding.UTF8)).Append('=').Append(HttpUtility.UrlEncode(kv.Value ?? "", Encoding.UTF8));
+                // Uri's escaping, not System.Web's: under Mono, HttpUtility sets up System.Web's
+                // configuration, and the program's appSettings then read empty.
+                body.Append(System.Uri.EscapeDataString(kv.Key)).Append('=').Append(System.Uri.EscapeDataString(kv.Value ?? ""));
             }
             using (WebClient wc = new WebClient())
             {

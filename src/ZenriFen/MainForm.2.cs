@@ -191,14 +191,21 @@ namespace ZenriFen
                         savelist = _Lv1_WaitSaveList.GetRange(0, 1);
                         if (savelist != null)
                         {
+                            bool bRepeat = false;
                             foreach (string s in savelist[0].smalllist)
                             {
-                                // A small code that already exists is only logged here; the upload
-                                // and local insert below still run for the whole box.
+                                // A small code that already exists ends this box: it is logged,
+                                // taken off the queue, and neither uploaded nor stored.
                                 if (_code.ChksmallExist(s))
                                 {
                                     updatelistlog("小码" + s + "上传箱码重复," + savelist[0].Bigcode + "操作被终止", "INFO");
+                                    bRepeat = true;
                                 }
+                            }
+                            if (bRepeat)
+                            {
+                                _Lv1_WaitSaveList.RemoveAt(0);
+                                continue;
                             }
                             try
                             {
@@ -236,6 +243,9 @@ namespace ZenriFen
                             //将当前箱码信息写入本地数据库
                             if (!_code.Insert(savelist[0], ref ErrorMsg))
                             {
+                                // The box leaves the queue all the same: it is reported once and
+                                // not uploaded again.
+                                _Lv1_WaitSaveList.RemoveAt(0);
                                 Start_Warning();
                                 MessageBox.Show("数据库插入记录时错误：" + ErrorMsg, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -276,10 +286,10 @@ namespace ZenriFen
                 if (process.Id != current.Id)
                 {
                     // Compares this assembly's path, with forward slashes turned into backslashes,
-                    // to the current process's MainModule.FileName, to tell a second copy from
+                    // to the other process's MainModule.FileName, to tell a second copy from
                     // another program that only shares the process name. Returns 1 when another
                     // instance is found, 0 otherwise.
-                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == current.MainModule.FileName)
+                    if (Assembly.GetExecutingAssembly().Location.Replace("/", "\\") == process.MainModule.FileName)
                     {
                         return 1;
                     }
@@ -510,16 +520,24 @@ namespace ZenriFen
                     return false;
                 }
 
+                if (int.Parse(strPackRatio) == 0)
+                {
+                    MessageBox.Show("包装比例格式不正确");
+                    return false;
+                }
                 packratio = int.Parse(strPackRatio);
                 if (!string.IsNullOrEmpty(strHaveTray))
                 {
-                    // The tray field is parsed without a digits check, so a non-numeric third
-                    // field throws here.
+                    // The tray field takes the same digits check as the box quantity.
+                    if (!rNum.IsMatch(strHaveTray.Trim()))
+                    {
+                        MessageBox.Show("包装比例的参数必须是数字");
+                        return false;
+                    }
                     iTrayPacket = int.Parse(strHaveTray);
                 }
                 // Keeps a partial count left from an earlier run below the new box size. For
-                // example, 25 scans with a ratio of 20 leaves 5. A packratio of 0 passes the regex
-                // and makes this line throw DivideByZeroException.
+                // example, 25 scans with a ratio of 20 leaves 5. A packratio of 0 was refused above.
                 iScanCodeCount %= packratio;
 
                 // The lot number is checked only after packratio, iTrayPacket and iScanCodeCount

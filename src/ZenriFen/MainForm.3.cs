@@ -65,6 +65,9 @@ namespace ZenriFen
 
 
         //写总表
+        // Runs on the scan thread and on the lane threads alike, so it holds the form's lock: the
+        // scan thread adds to smalllist under the same lock, and the saves do not interleave.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         void writeEvent()
         {
             string err = "";
@@ -166,7 +169,8 @@ namespace ZenriFen
             iBoxCount = int.Parse(t1[4]);
             firBoxCode = t1[7];
             // Resume is blocked while the saved big box code already exists. Each retry advances
-            // iTraycount and asks for the next generated code, up to 100 tries.
+            // iTraycount and asks for the next generated code, up to 100 tries; when all are taken,
+            // the saved box is not resumed.
             for (int i = 0; i < 100; i++)
             {
                 bFirRepeat = _code.ChkBoxExist(scanInfo.Bigcode, Code.CodeType.BIG);
@@ -185,6 +189,7 @@ namespace ZenriFen
             if (bFirRepeat)
             {
                 MessageBox.Show("该条码出现了重复，暂不允许继续生产");
+                return;
             }
             scanInfo.prodOrder = t1[0];
             scanInfo.Pack = t1[1];
@@ -493,11 +498,14 @@ namespace ZenriFen
                                 info2.SmallBag = code1;
                                 if (iniInfo.MemoryCheckBz.ToLower() == "true") _MCodeList.Add(info2);
                                 str = string.Format("系统生产数:[{0}/{1}] [扫码]:{2} [大箱]:{3} 总托盘:{4} [提示]: 扫码系统连接成功", new object[] { iScanCodeCount, iBoxCount, code1, scanInfo.Bigcode, scanInfo.trayCode });
-                                scanInfo.smalllist.Add(code1);
+                                lock (this) scanInfo.smalllist.Add(code1);
                                 updateScanlistlog(str);
                                 s2 = code1;
-                                uiSymbolLabelOK.SymbolColor = System.Drawing.Color.FromArgb(0, 255, 0);
-                                uiSymbolLabelOK.Symbol = 61452;
+                                base.Invoke(new EventHandler(delegate
+                                {
+                                    uiSymbolLabelOK.SymbolColor = System.Drawing.Color.FromArgb(0, 255, 0);
+                                    uiSymbolLabelOK.Symbol = 61452;
+                                }));
                                 dtStart = DateTime.Now;
                                 // The box closes when the per-box count reaches packratio. The
                                 // first box of a pallet records its big code in firBoxCode, so the

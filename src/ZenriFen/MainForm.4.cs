@@ -49,9 +49,9 @@ namespace ZenriFen
 					// Keeps the scan count as it stood when the full-box signal arrived.
 					iNoTraySingalCount = iScanCodeCount;
 				}
-				if (index == num2 && Ivalue)
+				if (index == num2)
 				{
-					// Records the state and time of the last scan trigger.
+					// Records the state and time of the last scan trigger edge.
 					_LastScanIndexStatus = Ivalue;
 					_LastScanIndexStatusDatetime = DateTime.Now;
 					if (Ivalue)
@@ -196,7 +196,8 @@ namespace ZenriFen
 				{
 					color = Color.Red;
 				}
-				e.Graphics.DrawString(text, e.Font, new SolidBrush(color), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(color))
+					e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
 			}
 		}
 
@@ -214,7 +215,8 @@ namespace ZenriFen
 				{
 					color = Color.Red;
 				}
-				e.Graphics.DrawString(text, e.Font, new SolidBrush(color), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(color))
+					e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
 			}
 		}
 
@@ -289,6 +291,14 @@ namespace ZenriFen
 			{
 				if (MessageBox.Show("是否确认写入ERP", "金蝶ERP", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 				{
+					// The totals are written first: when that fails, the MES is not asked and the
+					// order stays active on both sides, so it can be sent again.
+					//写入数据库
+					if (!myOp.WriteTotalOrderInfo(scanInfo, totalcountModel.boxnum, totalcountModel.smallnum, iUpBoxnum, totalcountModel, ref errinfo))
+					{
+						MessageBox.Show(errinfo);
+						return;
+					}
 					string BoxResult = "";
 					Dictionary<string, string> dicParams = new Dictionary<string, string>();
 					dicParams.Add("OrderNo", iniInfo.OrderNo);
@@ -300,11 +310,8 @@ namespace ZenriFen
                     if (BoxResult.IndexOf("true")>=0)
 					{
 
-						// The order is marked finished before the totals are written. ResetDate
-						// then saves the settings with OrderStatus "0".
+						// ResetDate then saves the settings with OrderStatus "0".
 						iniInfo.OrderStatus = "0";
-						//写入数据库
-						myOp.WriteTotalOrderInfo(scanInfo, totalcountModel.boxnum, totalcountModel.smallnum, iUpBoxnum, totalcountModel, ref errinfo);
 						ClearProductInfo(true);
 						MessageBox.Show("写入成功");
 						ResetDate();
@@ -353,7 +360,7 @@ namespace ZenriFen
 			string text = "";
 			if (UIInputDialog.InputPasswordDialog(this, ref text, true, "请输入密码", false))
 			{
-				if (text == "abc123")
+				if (text == paramPassword)
 				{
 					ParamFrm paramFrm = new ParamFrm();
 					paramFrm.ShowDialog();

@@ -333,6 +333,10 @@ namespace ZenriFen
 
         bool bAB = true;
 
+        // The parameter password, from the program's config file. Read when the form is built,
+        // before any worker thread starts.
+        string paramPassword = System.Configuration.ConfigurationManager.AppSettings["ParamPassword"];
+
         public string strTrayCode = "";
 
         public ZenriFen.Entities.OrderInfo ordercur = new ZenriFen.Entities.OrderInfo();
