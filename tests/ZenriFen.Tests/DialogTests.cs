@@ -178,11 +178,13 @@ namespace ZenriFen.Tests
                     var info = (IniConfigInfo)Field<PropertyGrid>(d, "propertyGrid1").SelectedObject;
                     info.ChangeABTimeLenth = "4321";
                     info.KicksTime = "250";
+                    info.BatchNo = "B7";
                     On(d, "uibtnSave_Click");
                 }, "abc123"));
                 var saved = new ConfigLoadSave(ini).Load();
                 Assert.Equal("4321", saved.ChangeABTimeLenth);
                 Assert.Equal("250", saved.KicksTime);
+                Assert.Equal("B7", saved.BatchNo);
                 Assert.Equal("4321", s.Ini.ChangeABTimeLenth);
                 Assert.Equal("4321", Field<IniConfigInfo>(dev, "iniinfo").ChangeABTimeLenth);
                 Assert.Equal(250, dev.KicksTimeOut);
@@ -207,7 +209,8 @@ namespace ZenriFen.Tests
         {
             Exec($"insert into eventcode(StrCode,BoxCode,SmallCode,ProOrder) values('{Box}','{Box}','{S1}','MO1')");
             Exec($"insert into productinfo(StrUnique,RenvetoCode,ProName) values('{S1}','{Box}','原味米粉')");
-            Exec("insert into eventinfo(Eventinfo,Type,Time) values('打印','1',now())");
+            Exec("insert into eventinfo(Eventinfo,Type,Time) values('打印','1',now()),('打印','2',now())");
+            Assert.Equal(1, new MysqlManage().GetTuoInfo(Box, true).Rows.Count);
             s.Click("btnZPLPrint_Click");
             SetBarParam bar = null;
             Station.WaitFor(() => (bar = Application.OpenForms.OfType<SetBarParam>().FirstOrDefault()) != null && bar.IsHandleCreated, 5000, "SetBarParam");
@@ -236,6 +239,13 @@ namespace ZenriFen.Tests
                 On(bar, "uibtnPrint_Click");
             });
             Assert.Equal(new[] { Box, S1, "原味米粉", "MO1" }, fields);
+            ui(() =>
+            {
+                Txt(bar, "uitxtTray", ""); Txt(bar, "uitxtSmall", S1);
+                On(bar, "uibtnQuery_Click");
+                fields = new[] { "uitxtTray", "uitxtBatch" }.Select(f => Field<Control>(bar, f).Text).ToArray();
+            });
+            Assert.Equal(new[] { Box, "MO1" }, fields);
             var jobs = Directory.GetFiles(Path.Combine(Station.Bin, "printers", "DLGPRN"));
             Assert.Single(jobs);
             Assert.Contains("^FO11,22^B3N,Y,31,Y,N^FD" + Box + "^FS", File.ReadAllText(jobs[0]));

@@ -43,6 +43,25 @@ namespace ZenriFen.Tests
                 Assert.False(op.UploadCode(mes.Url, new SCANInfo { prodOrder = "MO1", Bigcode = "JSONBOX", smalllist = new List<string> { "J2" } }, ref err));
             }
 
+            var dev = new BRARERIX.RENVETO.HardWare.HardWareAllInOne(new BRARERIX.RENVETO.Entities.IniConfigInfo
+            {
+                Io_Usb_Useing = "true", Io_CardNum = "0", Scan_Com_Used = "", Scan_Tcp_Used = "",
+                networkerror_outputbz = "true", Io_Warining_Index = "10", Io_Sound_Index = "9"
+            });
+            dev.PciOut_Stop(true);
+            Assert.Equal(new[] { "10,False,100,False", "9,False,100,False" }, Station.Field<List<string>>(Station.Field<object>(dev, "pci1"), "_log"));
+
+            var mysql = new MysqlManage();
+            DBHelperMySQL.ExecuteSql("insert into productinfo(StrUnique,RenvetoCode,TrayCode) values('D1','DBOX','T1'),('D2','DBOX','T1'),('D3','','T2')");
+            var del = mysql.MysqlDelCode("DBOX", Code.CodeType.BIG);
+            Assert.True(del.delresult);
+            Assert.Equal(2, del.delboxnum);
+            del = mysql.MysqlDelCode("T2", Code.CodeType.TRAY);
+            Assert.Equal(1, del.deltraynum);
+            DBHelperMySQL.ExecuteSql("insert into eventcode(Product,ProName,CheckDate) values('P1','原味米粉',now()),('P1','原味米粉',now()),('P1','原味米粉','2020-01-01')");
+            var hours = mysql.HourReport(DateTime.Now.ToString("yyyy-MM-dd"));
+            Assert.Equal(2, Convert.ToInt32(hours.Rows[0]["scancount"]));
+
             var table = new DataTable();
             table.Columns.Add("OrderId");
             table.Columns.Add("proName");

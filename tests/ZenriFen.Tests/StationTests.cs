@@ -58,6 +58,23 @@ namespace ZenriFen.Tests
             }
         }
 
+        [Fact]
+        public void ResumeIsRefusedWhenTheSavedBoxCodeStaysTaken()
+        {
+            string day = "L01" + DateTime.Now.ToString("yyMMdd");
+            using (var s = new Station(ini =>
+            {
+                ini.WriteString("LastBoxCountIndex", "Value", Today + "|5");
+                ini.WriteString("Temp_Stop_Save", "Value", "MO1|3|" + day + "000005|SMALL0000001,SMALL0000002,|0|TRAY1|20261213|" + day + "000004");
+                DBHelperMySQL.ExecuteSql("insert into code(bigcode) values " + string.Join(",", Enumerable.Range(5, 101).Select(i => "('" + day + i.ToString("D6") + "')")));
+            }))
+            {
+                Assert.True(s.Said("暂不允许继续生产"));
+                Assert.Empty(s.Get<SCANInfo>("scanInfo").smalllist);
+                Assert.Equal(0, s.Get<int>("iScanCodeCount"));
+            }
+        }
+
         /// <summary>A station with an open order (pack ratio given) and its scanner at feed.</summary>
         static Station Running(ScannerFeed feed, string pack = "1:3:2", Action<EC.Ini.ClsIniFiles> more = null, Action<Station> loaded = null)
         {
@@ -131,8 +148,13 @@ namespace ZenriFen.Tests
                 s.Do(() => s.Get<Sunny.UI.UISwitch>("SwitchStart").Active = true);
                 Assert.True(s.Said("请先进行工单查询"));
                 s.Ini.OrderStatus = "1";
-                s.Do(() => { s.Get<Control>("uiTxtOrderCode").Text = "MO1"; s.Get<Control>("uiTxtPack").Text = "1:3"; });
-                s.Do(() => s.Get<Sunny.UI.UISwitch>("SwitchStart").Active = true);
+                foreach (var pack in new[] { "1:0", "1:3:x", "1:3" })
+                {
+                    s.Do(() => { s.Get<Control>("uiTxtOrderCode").Text = "MO1"; s.Get<Control>("uiTxtPack").Text = pack; });
+                    s.Do(() => s.Get<Sunny.UI.UISwitch>("SwitchStart").Active = true);
+                }
+                Assert.True(s.Said("包装比例格式不正确"));
+                Assert.True(s.Said("包装比例的参数必须是数字"));
                 Assert.True(s.Said("批号不能为空"));
                 Assert.False(s.Get<bool>("runing"));
                 Assert.False(s.Get<Sunny.UI.UISwitch>("SwitchStart").Active);
@@ -200,6 +222,8 @@ namespace ZenriFen.Tests
                 Assert.Equal(3L, Count("select count(*) from eventinfo where ProOrder='MO20261201'"));
                 s.Click("uiClearTi_Click");
                 Assert.Empty(s.Get<ListBox>("listBox_Ti").Items);
+                Input(s, 1, false);
+                Assert.Contains("触发时间过短", s.Text("uirtListLog"));
             }
         }
 
@@ -214,8 +238,41 @@ namespace ZenriFen.Tests
                 feed.Send(100, "UPL000000001", "UPL000000002", "UPL000000003");
                 Station.WaitFor(() => Count("select count(*) from code where bigcode='" + box1 + "'") == 4, 10000, "box stored");
                 Station.WaitFor(() => s.Text("uiUpErrornum") == "1", 5000, "upload error shown");
-                Assert.Equal(1L, Count("select count(*) from code where bigcode='" + box1 + "' and isUpLoadFlag=0 and smallcode is null"));
+                Station.WaitFor(() => Count("select count(*) from code where bigcode='" + box1 + "' and isUpLoadFlag=9") == 4, 5000, "resend refused too");
                 Assert.Equal("0", s.Text("uiUPLoadNum"));
+
+                // A box holding an item code already stored is neither uploaded nor stored.
+                feed.Send(100, "UPL000000001", "UPL000000004", "UPL000000005");
+                Station.WaitFor(() => s.Text("uirtListLog").Contains("操作被终止") && s.Get<List<SCANInfo>>("_Lv1_WaitSaveList").Count == 0, 10000, "second box ended");
+                Assert.Equal(0L, Count("select count(*) from code where bigcode='L01" + DateTime.Now.ToString("yyMMdd") + "000002'"));
+                Assert.Equal("0", s.Text("uiUPLoadNum"));
+            }
+        }
+
+        [Fact]
+        public void ResendUploadsStoredBoxesNotUploaded()
+        {
+            using (var s = new Station())
+            {
+                DBHelperMySQL.ExecuteSql("insert into code(bigcode,prodOrder,`order`,isUpLoadFlag) values('RSBOX1','MO20261201','LOT1',0)");
+                DBHelperMySQL.ExecuteSql("insert into code(bigcode,smallcode) values('RSBOX1','RES000000001'),('RSBOX1','RES000000002')");
+                Station.WaitFor(() => Count("select count(*) from code where bigcode='RSBOX1' and isUpLoadFlag=1") == 3, 10000, "box resent");
+                string err = "";
+                Assert.False(new OperManage().UploadCode2(s.Mes.Url, new SCANInfo { Bigcode = "RSBOX2", smalllist = new List<string> { "RES000000002" } }, ref err));
+            }
+        }
+
+        [Fact]
+        public void ABoxTheDatabaseRefusesIsReportedOnceAndLeavesTheQueue()
+        {
+            using (var feed = new ScannerFeed())
+            using (var s = Running(feed, "1:2", ini => ini.WriteString("ScanCodeLen", "Value", "140")))
+            {
+                feed.Send(100, new string('7', 139) + "1", new string('7', 139) + "2");
+                Station.WaitFor(() => s.Said("数据库插入记录时错误") && s.Get<List<SCANInfo>>("_Lv1_WaitSaveList").Count == 0, 10000, "box reported and dropped");
+                Thread.Sleep(1000);
+                lock (s.Messages) Assert.Single(s.Messages, m => m.Contains("数据库插入记录时错误"));
+                Assert.Equal("1", s.Text("uiUPLoadNum"));
             }
         }
 
@@ -272,6 +329,11 @@ namespace ZenriFen.Tests
         {
             using (var s = new Station(ini => { ini.WriteString("OrderStatus", "Value", "1"); ini.WriteString("OrderNo", "Value", "MO20261201"); }))
             {
+                s.Get<SCANInfo>("scanInfo").ProName = new string('米', 200);
+                s.Click("uibtnClearData_Click_1");
+                Assert.True(s.Said("ProName"));
+                Assert.Equal("1", s.Ini.OrderStatus);
+                s.Get<SCANInfo>("scanInfo").ProName = "原味米粉";
                 s.Click("uibtnClearData_Click_1");
                 Assert.Equal("1", s.Ini.OrderStatus);
                 Assert.Equal("MO20261201", s.Text("uiTxtOrderCode"));
