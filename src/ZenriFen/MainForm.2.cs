@@ -520,12 +520,12 @@ namespace ZenriFen
                     return false;
                 }
 
-                if (int.Parse(strPackRatio) == 0)
+                packratio = int.Parse(strPackRatio);
+                if (packratio == 0)
                 {
                     MessageBox.Show("包装比例格式不正确");
                     return false;
                 }
-                packratio = int.Parse(strPackRatio);
                 if (!string.IsNullOrEmpty(strHaveTray))
                 {
                     // The tray field takes the same digits check as the box quantity.
