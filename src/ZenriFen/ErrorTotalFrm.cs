@@ -12,9 +12,9 @@ namespace ZenriFen
             this.Text = "异常统计";
         }
 
-        protected override DataTable Report(string strStratDay, string strEndDay)
+        protected override DataTable Report(string strStartDay, string strEndDay)
         {
-            return mysql.ErrorReport(strStratDay, strEndDay);
+            return mysql.ErrorReport(strStartDay, strEndDay);
         }
     }
 }

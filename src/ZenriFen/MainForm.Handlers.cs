@@ -33,13 +33,13 @@ namespace ZenriFen
 			{
 				// The input indexes are read from the settings on every event, so changes saved in
 				// the parameter form apply at once. A value that will not parse becomes index 0.
-				int num = StrToAny.Str2Int(iniInfo.Io_TicheckTigger_Index, 0);
-				int num2 = StrToAny.Str2Int(iniInfo.Io_ScanTigger_Index, 0);
-				int num3 = StrToAny.Str2Int(iniInfo.Io_in_Fullindex, 0);
+				int ticheckIndex = StrToAny.Str2Int(iniInfo.Io_TicheckTigger_Index, 0);
+				int scanTriggerIndex = StrToAny.Str2Int(iniInfo.Io_ScanTigger_Index, 0);
+				int fullIndex = StrToAny.Str2Int(iniInfo.Io_in_Fullindex, 0);
 				// Only the rising edge of the full-box input counts. The machine stops only when
 				// the count is strictly above FullCountError. For example, with a limit of 20, 21
 				// codes stop the machine and 20 do not. The box is logged either way.
-				if (num3 == index && Ivalue)
+				if (fullIndex == index && Ivalue)
 				{
 					if (iScanCodeCount > int.Parse(iniInfo.FullCountError))
 					{
@@ -49,16 +49,16 @@ namespace ZenriFen
 					// Keeps the scan count as it stood when the full-box signal arrived.
 					iNoTraySingalCount = iScanCodeCount;
 				}
-				if (index == num2)
+				if (index == scanTriggerIndex)
 				{
 					// Records the state and time of the last scan trigger edge.
 					_LastScanIndexStatus = Ivalue;
 					_LastScanIndexStatusDatetime = DateTime.Now;
 					if (Ivalue)
 					{
-						// Each rising trigger advances ic and iDivAbCount once. It also clears
-						// _Lv1_Code_temp, so the next barcode starts from empty.
-						ic++;
+						// Each rising trigger advances iScanTriggerCount and iDivAbCount once. It also
+						// clears _Lv1_Code_temp, so the next barcode starts from empty.
+						iScanTriggerCount++;
 						_Lv1_Code_temp = "";
 						_allinone.AddLog("开始扫描条码", true);
 						iDivAbCount++;
@@ -77,7 +77,7 @@ namespace ZenriFen
 				}
 				// The reject-timeout check needs four things together: the reject-check input, a
 				// rising edge, a pending error (berr) and an open reject window (bTichu).
-				if (index == num && Ivalue && tichucheckmodel.berr && bTichu)
+				if (index == ticheckIndex && Ivalue && tichucheckmodel.berr && bTichu)
 				{
 					if (iniInfo.Io_TicheckTigger_use == "1")
 					{
@@ -88,8 +88,8 @@ namespace ZenriFen
 						// Time in milliseconds since startTiTime. For example, with
 						// Io_ticheckWaittm at 3000, an elapsed 3500 counts one reject error,
 						// clears berr and stops the machine.
-						int num4 = (int)timeSpan.TotalMilliseconds;
-						if (num4 > int.Parse(iniInfo.Io_ticheckWaittm))
+						int elapsedMs = (int)timeSpan.TotalMilliseconds;
+						if (elapsedMs > int.Parse(iniInfo.Io_ticheckWaittm))
 						{
 							totalcountModel.tiErrornum++;
 							ListErrorCount();

@@ -21,39 +21,39 @@ namespace ZenriFen
         private void Resending()//重发待 上传的 SCAN码
         {
             string ErrorMsg = "";
-            DataTable td = new DataTable();
-            DataTable tr = new DataTable();
+            DataTable pending = new DataTable();
+            DataTable smallCodes = new DataTable();
             SCANInfo upinfo = new SCANInfo();
-            this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 2, ref ErrorMsg);
+            this.myOp.MysqlUpdateStatus(upinfo.Bigcode, 2, ref ErrorMsg);
             while (true)
             {
                 // Only the first pending row is used. Its status is then set to 1 or 9, so the
                 // next pass can pick up another row.
                 // A failed query returns null, which counts as nothing to resend.
-                td = this._code.GetNotUpload();
-                if (td != null && td.Rows.Count > 0)
+                pending = this._code.GetNotUpload();
+                if (pending != null && pending.Rows.Count > 0)
                 {
                     upinfo = new SCANInfo();
 
-                    upinfo.Product = td.Rows[0]["T_id"].ToString();
-                    upinfo.BatchId = td.Rows[0]["BATCH_ID"].ToString();
-                    upinfo.Warehouse = td.Rows[0]["WAREHOUSE"].ToString();
-                    upinfo.Bigcode = td.Rows[0]["T_code"].ToString();
-                    upinfo.ProduceLine = td.Rows[0]["LINE"].ToString();
-                    upinfo.Pack = td.Rows[0]["PACKAGE_ID"].ToString();
-                    upinfo.prodOrder = td.Rows[0]["TRAY_ID"].ToString();
-                    upinfo.Prospec = td.Rows[0]["T_SPEC"].ToString();
-                    upinfo.trayCode = td.Rows[0]["Tray_code"].ToString();
-                    upinfo.InputDate = td.Rows[0]["T_RecDate"].ToString();
-                    upinfo.checkdate = td.Rows[0]["T_Recheck"].ToString();
+                    upinfo.Product = pending.Rows[0]["T_id"].ToString();
+                    upinfo.BatchId = pending.Rows[0]["BATCH_ID"].ToString();
+                    upinfo.Warehouse = pending.Rows[0]["WAREHOUSE"].ToString();
+                    upinfo.Bigcode = pending.Rows[0]["T_code"].ToString();
+                    upinfo.ProduceLine = pending.Rows[0]["LINE"].ToString();
+                    upinfo.Pack = pending.Rows[0]["PACKAGE_ID"].ToString();
+                    upinfo.prodOrder = pending.Rows[0]["TRAY_ID"].ToString();
+                    upinfo.Prospec = pending.Rows[0]["T_SPEC"].ToString();
+                    upinfo.trayCode = pending.Rows[0]["Tray_code"].ToString();
+                    upinfo.InputDate = pending.Rows[0]["T_RecDate"].ToString();
+                    upinfo.checkdate = pending.Rows[0]["T_Recheck"].ToString();
 
                     // Collects the item codes packed under this carton code. An empty result still
                     // uploads, with an empty list.
-                    tr = this._code.GetNotUploadCoderelation(td.Rows[0]["T_code"].ToString());
+                    smallCodes = this._code.GetNotUploadCoderelation(pending.Rows[0]["T_code"].ToString());
                     upinfo.smalllist = new List<string>();
-                    for (int i = 0; i < tr.Rows.Count; i++)
+                    for (int i = 0; i < smallCodes.Rows.Count; i++)
                     {
-                        upinfo.smalllist.Add(tr.Rows[i][0].ToString());
+                        upinfo.smalllist.Add(smallCodes.Rows[i][0].ToString());
                     }
                     try
                     {
@@ -67,12 +67,12 @@ namespace ZenriFen
                             {
                                 updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传成功", "Purple");
                             }));
-                            this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 1, ref ErrorMsg);//更新到mysql表成功状态
+                            this.myOp.MysqlUpdateStatus(upinfo.Bigcode, 1, ref ErrorMsg);//更新到mysql表成功状态
                             this._code.UpdateUpLoadFlag(upinfo.Bigcode, 1);
                         }
                         else
                         {
-                            this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
+                            this.myOp.MysqlUpdateStatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
                             this._code.UpdateUpLoadFlag(upinfo.Bigcode, 9);
                             updatelistlog("大码" + upinfo.Bigcode + ErrorMsg + "-------重新上传失败", "Purple");
                         }
@@ -81,7 +81,7 @@ namespace ZenriFen
                     {
                         // An exception takes the same path as a refused upload, so the row is
                         // still marked 9, and its message is logged.
-                        this.myOp.MysqlUpdatetatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
+                        this.myOp.MysqlUpdateStatus(upinfo.Bigcode, 9, ref ErrorMsg);//更新到mysql表未成功状态
                         this._code.UpdateUpLoadFlag(upinfo.Bigcode, 9);
                         updatelistlog("大码" + upinfo.Bigcode + ex.Message + "-------重新上传失败", "Purple");
                     }

@@ -85,8 +85,9 @@ namespace ZenriFen
                 //保存到配置文件
                 iniInfo.Temp_Stop_Save = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", scanInfo.prodOrder, scanInfo.Pack, scanInfo.Bigcode, str, iBoxCount, scanInfo.trayCode, scanInfo.checkdate, firBoxCode);
             }
-            // Today's date and the current iTraycount, in the "yyyy-MM-dd|N" form MainForm_Load reads.
-            iniInfo.LastBoxCountIndex = string.Format("{0}|{1}", DateTime.Now.ToString("yyyy-MM-dd"), iTraycount.ToString());
+            // Today's date and the current iBoxCountIndex, in the "yyyy-MM-dd|N" form MainForm_Load
+            // reads.
+            iniInfo.LastBoxCountIndex = string.Format("{0}|{1}", DateTime.Now.ToString("yyyy-MM-dd"), iBoxCountIndex.ToString());
             // The same eight-field record read by GetTmpSave. When nothing has been scanned, the
             // small-code field is empty.
             iniInfo.Temp_Stop_Save = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", scanInfo.prodOrder, scanInfo.Pack, scanInfo.Bigcode, str, iBoxCount, scanInfo.trayCode, scanInfo.checkdate, firBoxCode);
@@ -169,8 +170,8 @@ namespace ZenriFen
             iBoxCount = int.Parse(t1[4]);
             firBoxCode = t1[7];
             // Resume is blocked while the saved big box code already exists. Each retry advances
-            // iTraycount and asks for the next generated code, up to 100 tries; when all are taken,
-            // the saved box is not resumed.
+            // iBoxCountIndex and asks for the next generated code, up to 100 tries; when all are
+            // taken, the saved box is not resumed.
             for (int i = 0; i < 100; i++)
             {
                 bFirRepeat = _code.ChkBoxExist(scanInfo.Bigcode, Code.CodeType.BIG);
@@ -178,8 +179,8 @@ namespace ZenriFen
                 {
                     break;
                 }
-                iTraycount++;
-                scanInfo.Bigcode = myop.GetBigBoxCode(iniInfo.LineID, iTraycount, int.Parse(iniInfo.ScanBigCodeLen));
+                iBoxCountIndex++;
+                scanInfo.Bigcode = myOperation.GetBigBoxCode(iniInfo.LineID, iBoxCountIndex, int.Parse(iniInfo.ScanBigCodeLen));
                 if (!(scanInfo.Bigcode.Length == int.Parse(iniInfo.ScanBigCodeLen)))
                 {
                     strMsg = string.Format("系统设置的大箱码长度为{0},生成的大箱码为：{1}实际长度为{2} \r\n 大箱码错误，不能开启生产\r\n 请调整大箱码的开始串号", iniInfo.ScanBigCodeLen, scanInfo.Bigcode, scanInfo.Bigcode.Length);
@@ -291,13 +292,13 @@ namespace ZenriFen
             info.InputDate = DateTime.Now.ToString("yyyy-MM-dd");
             info.hour = DateTime.Now.ToString("HH:mm:ss.fff");
             info.trayCode = strTrayCode;
-            // Each box takes the next serial by advancing iTraycount. A code that is empty or of
+            // Each box takes the next serial by advancing iBoxCountIndex. A code that is empty or of
             // the wrong length only raises a message. The loop stops at the first code that does
             // not exist yet, with at most 100 tries.
             for (int i = 0; i < 100; i++)
             {
-                iTraycount++;
-                info.Bigcode = myop.GetBigBoxCode(iniInfo.LineID, iTraycount, int.Parse(iniInfo.ScanBigCodeLen));
+                iBoxCountIndex++;
+                info.Bigcode = myOperation.GetBigBoxCode(iniInfo.LineID, iBoxCountIndex, int.Parse(iniInfo.ScanBigCodeLen));
                 if (string.IsNullOrEmpty(info.Bigcode) || ( !(info.Bigcode.Length == int.Parse(iniInfo.ScanBigCodeLen)))) 
                 {
                     strBoxCode = string.Format("生成的大箱码为空，或者系统设置的大箱码长度为{0},生成的大箱码为：{1}实际长度为{2} \r\n 大箱码串号已被用完，不能开启生产\r\n 请及时调整大箱码的开始串号", iniInfo.ScanBigCodeLen, info.Bigcode, info.Bigcode.Length);
@@ -339,10 +340,10 @@ namespace ZenriFen
             iNoTraySingalCount = iScanCodeCount;
             string strBoxCode = "";
             string str = "";
-            string s2 = "";
+            string lastCode = "";
             string tempBigCode = "";
             int icodelen = int.Parse(iniInfo.ScanCodeLen);
-            string s1 = "";
+            string upperCode = "";
             DateTime dtStart = DateTime.Now;
             DateTime dtEnd = DateTime.Now;
             
@@ -354,7 +355,7 @@ namespace ZenriFen
                     // and returns. All checks and output run here on the scan thread.
                     if (_lv1Scaning.Count > 0)
                     {
-                        CodeInfo info2 = new CodeInfo();
+                        CodeInfo codeInfo = new CodeInfo();
                         listSpeedTime.Add(DateTime.Now);
                         stringinfo info = _lv1Scaning.Get_Head_And_Remove(); 
                         dtEnd = DateTime.Now;
@@ -381,24 +382,24 @@ namespace ZenriFen
                             // part after the last '?'. So a frame such as "x?CODE^extra" yields
                             // "CODE".
                             var lineGet = line.Split('^');
-                            string code1 = lineGet[0].Trim();
+                            string code = lineGet[0].Trim();
 
-                            code1 = code1.Split(new char[] { '?' }).Last().Trim();
+                            code = code.Split(new char[] { '?' }).Last().Trim();
                             
                             if (iniInfo.MemoryCheckBz.ToLower() == "true")
                             {
                                 //重复码先进行拒绝处理
-                                if (_MCodeList.FindIndex(it => it.SmallBag == code1) >= 0)
+                                if (_MCodeList.FindIndex(it => it.SmallBag == code) >= 0)
                                 {
-                                    if (code1 == s2) 
+                                    if (code == lastCode) 
                                     {
                                         totalcountModel.qhouErrornum++;
-                                        listErrorlog(code1, "订单前导重复");
+                                        listErrorlog(code, "订单前导重复");
                                     }
                                     else
                                     {
                                         totalcountModel.repeatErrornum++;
-                                        listErrorlog(code1, "内存重复");
+                                        listErrorlog(code, "内存重复");
                                     }
                                     totalcountModel.ErrorTotal++;
                                     ListErrorCount();
@@ -408,7 +409,7 @@ namespace ZenriFen
                                     // the kick output, and resets dtStart, so the spacing check is
                                     // measured from the rejected item too.
                                     _allinone.PciOut_Kicks(false);
-                                    updateScanlistlog("<<重码踢废>>" + code1);
+                                    updateScanlistlog("<<重码踢废>>" + code);
                                     dtStart = DateTime.Now;
                                     continue;
                                 }
@@ -416,19 +417,19 @@ namespace ZenriFen
                             else
                             {
                                 bool hasSaved = false;
-                                foreach (string str12 in scanInfo.smalllist)
+                                foreach (string saved in scanInfo.smalllist)
                                 {
-                                    if (code1 == str12)
+                                    if (code == saved)
                                     {
-                                        if (code1 == s2)
+                                        if (code == lastCode)
                                         {
                                             totalcountModel.qhouErrornum++;
-                                            listErrorlog(code1, "订单前导重复");
+                                            listErrorlog(code, "订单前导重复");
                                         }
                                         else
                                         {
                                             totalcountModel.repeatErrornum++;
-                                            listErrorlog(code1, "历史重复");
+                                            listErrorlog(code, "历史重复");
                                         }
                                         totalcountModel.ErrorTotal++;
                                         bTichu = true;
@@ -437,7 +438,7 @@ namespace ZenriFen
                                         bTichu = true;
                                         startTiTime = DateTime.Now;
                                         _allinone.PciOut_Kicks(false);
-                                        updateScanlistlog("<<历史重复剔废>>" + code1);
+                                        updateScanlistlog("<<历史重复剔废>>" + code);
                                         dtStart = DateTime.Now;
                                         hasSaved = true;
                                         break;
@@ -453,33 +454,33 @@ namespace ZenriFen
                             // A code of the wrong length that contains 'E' or 'A' is treated as a
                             // no-read and kicked with PciOut_Kicks(true). Any other wrong length
                             // is a bar error and kicked with false.
-                            if (icodelen != code1.Length)
+                            if (icodelen != code.Length)
                             {
-                                s1 = code1.ToUpper();
-                                if (s1.IndexOf("E") >= 0 || s1.IndexOf("A") >= 0)
+                                upperCode = code.ToUpper();
+                                if (upperCode.IndexOf("E") >= 0 || upperCode.IndexOf("A") >= 0)
                                 {
                                     totalcountModel.noreadErrornum++;
-                                    listErrorlog(code1, "未读取到");
+                                    listErrorlog(code, "未读取到");
                                 }
                                 else
                                 {
                                     totalcountModel.barErrornum++;
-                                    listErrorlog(code1, "扫码长度不对");
+                                    listErrorlog(code, "扫码长度不对");
                                 }
                                 totalcountModel.ErrorTotal++;
                                 ListErrorCount();
                                 bTichu = true;
                                 startTiTime = DateTime.Now;
-                                string s2code = code1.ToUpper();
+                                string s2code = code.ToUpper();
                                 if (s2code.IndexOf("E") >= 0 || s2code.IndexOf("A") >= 0)
                                 {
                                     _allinone.PciOut_Kicks(true);
-                                    updateScanlistlog("<<与系统位数不同，祸首，真正剔废>>" + code1);
+                                    updateScanlistlog("<<与系统位数不同，祸首，真正剔废>>" + code);
                                 }
                                 else
                                 {
                                     _allinone.PciOut_Kicks(false);
-                                    str = string.Format("<<未读到且不符合系统设定，剔除>>:{0},扫码长度:{1},系统长度:{2}", code1, code1.Length, icodelen);
+                                    str = string.Format("<<未读到且不符合系统设定，剔除>>:{0},扫码长度:{1},系统长度:{2}", code, code.Length, icodelen);
                                     updateScanlistlog(str);
                                 }
                                 dtStart = DateTime.Now;
@@ -495,12 +496,12 @@ namespace ZenriFen
                                 base.Invoke(new EventHandler(ShowSmallScanTotal));
                                 iScanCodeCount++;
                                 iNoTraySingalCount++;
-                                info2.SmallBag = code1;
-                                if (iniInfo.MemoryCheckBz.ToLower() == "true") _MCodeList.Add(info2);
-                                str = string.Format("系统生产数:[{0}/{1}] [扫码]:{2} [大箱]:{3} 总托盘:{4} [提示]: 扫码系统连接成功", new object[] { iScanCodeCount, iBoxCount, code1, scanInfo.Bigcode, scanInfo.trayCode });
-                                lock (this) scanInfo.smalllist.Add(code1);
+                                codeInfo.SmallBag = code;
+                                if (iniInfo.MemoryCheckBz.ToLower() == "true") _MCodeList.Add(codeInfo);
+                                str = string.Format("系统生产数:[{0}/{1}] [扫码]:{2} [大箱]:{3} 总托盘:{4} [提示]: 扫码系统连接成功", new object[] { iScanCodeCount, iBoxCount, code, scanInfo.Bigcode, scanInfo.trayCode });
+                                lock (this) scanInfo.smalllist.Add(code);
                                 updateScanlistlog(str);
-                                s2 = code1;
+                                lastCode = code;
                                 base.Invoke(new EventHandler(delegate
                                 {
                                     uiSymbolLabelOK.SymbolColor = System.Drawing.Color.FromArgb(0, 255, 0);
@@ -615,7 +616,7 @@ namespace ZenriFen
             // here.
             iScanCodeCount = 0;                 //原子表完结统计上箱子数count=0
             _Lv1_WaitSaveList.Add(scanInfo);            //原子表完结统计
-            RawPrinterHelper.SendStringToPrinter(iniInfo.ZplPringer, op.zplPring(scanInfo.Bigcode, scanInfo.smalllist[scanInfo.smalllist.Count - 1], scanInfo.BatchId, scanInfo.ProName, false));
+            RawPrinterHelper.SendStringToPrinter(iniInfo.ZplPringer, op.zplPrint(scanInfo.Bigcode, scanInfo.smalllist[scanInfo.smalllist.Count - 1], scanInfo.BatchId, scanInfo.ProName, false));
 
             // Replacing scanInfo starts the next box with an empty smalllist and a new big code.
             scanInfo = GetPackinfo();           //取新的大箱信息

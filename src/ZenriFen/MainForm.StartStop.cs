@@ -634,7 +634,7 @@ namespace ZenriFen
                     }
                     // Records the stop time and tray count, written on every stop whether or not a
                     // box was partly filled.
-                    iniInfo.LastBoxCountIndex = $@"{System.DateTime.Now.ToString("HH:mm:ss")},{iTraycount.ToString()}";
+                    iniInfo.LastBoxCountIndex = $@"{System.DateTime.Now.ToString("HH:mm:ss")},{iBoxCountIndex.ToString()}";
                     stopScan();//关闭设备
                 }
                 EnableControl(true);

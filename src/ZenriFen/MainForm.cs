@@ -144,7 +144,7 @@ namespace ZenriFen
 
         IniConfigInfo iniInfo = new IniConfigInfo();
 
-        int ic = 0;
+        int iScanTriggerCount = 0;
 
         private LogFileOprator _log;
         private LogFileOprator _logCode;
@@ -181,7 +181,7 @@ namespace ZenriFen
         int iTotalProdCount = 0; //当次订单总产量
 
         int iUpBoxnum = 0; //上传箱数
-        int iTraycount = 0; //外箱计数
+        int iBoxCountIndex = 0; //外箱计数
 
         int iDivAbCount = 0; //ab计算
 
@@ -191,8 +191,8 @@ namespace ZenriFen
 
         DateTime _LastScanIndexStatusDatetime = DateTime.Now;
 
-        int X = 0; //窗体的宽度
-        int Y = 0; //窗体的高度
+        int iFormWidth = 0; //窗体的宽度
+        int iFormHeight = 0; //窗体的高度
 
         int iHour = 0;
 
@@ -210,8 +210,8 @@ namespace ZenriFen
         public MainForm()
         {
             InitializeComponent();
-            X = this.Width;
-            Y = this.Height;
+            iFormWidth = this.Width;
+            iFormHeight = this.Height;
             setTag(this);
         }
 
@@ -233,15 +233,15 @@ namespace ZenriFen
         private void MainForm_Resize(object sender, EventArgs e)
         {
             // Resize fires during InitializeComponent, before the baseline size is recorded; with
-            // X or Y still zero the scale would divide by zero, so nothing is rescaled until a
-            // baseline exists.
-            if (X == 0 || Y == 0) return;
+            // iFormWidth or iFormHeight still zero the scale would divide by zero, so nothing is
+            // rescaled until a baseline exists.
+            if (iFormWidth == 0 || iFormHeight == 0) return;
             // 获取变化比例 
-            float newx = ((float)this.Width / X);
+            float newx = ((float)this.Width / iFormWidth);
             // Scale is relative to the recorded baseline, not the previous size: a form recorded
             // at 1024 wide and now 1536 wide gives newx = 1.5, so repeated resizes never compound
             // rounding error.
-            float newy = ((float)this.Height / Y);
+            float newy = ((float)this.Height / iFormHeight);
             setControls(newx, newy, this);  // 调用方法
             // The caption is replaced with the current size on every resize, which discards the
             // version suffix added during load.
@@ -311,7 +311,7 @@ namespace ZenriFen
 
         List<SCANInfo> _Lv1_WaitSaveList = new List<SCANInfo>();
 
-        ZenriFen.Common.MyOperation myop = new ZenriFen.Common.MyOperation();
+        ZenriFen.Common.MyOperation myOperation = new ZenriFen.Common.MyOperation();
 
         TichuErrCheckModel tichucheckmodel = new TichuErrCheckModel();
 
@@ -351,7 +351,7 @@ namespace ZenriFen
 
         string mainAppExe = "";
 
-        private bool checkNewVision()
+        private bool checkNewVersion()
         {
             // The local update manifest path; if it cannot be read the form closes, because the
             // update check cannot continue without it.
@@ -418,7 +418,7 @@ namespace ZenriFen
             // The update check runs before the single-instance and dongle checks; when the
             // operator accepts, the updater is started and this process exits without loading any
             // data or threads.
-            if (checkNewVision())
+            if (checkNewVersion())
             {
                 bUpdate = true;
 
@@ -530,14 +530,14 @@ namespace ZenriFen
 
             // LastBoxCountIndex has the form "date|count"; the outer-box counter is restored only
             // when the stored date is today, so it starts again from zero each day.
-            string[] strtemp = iniInfo.LastBoxCountIndex.Split('|');
-            iTraycount = 0;
-            if (strtemp.Length > 1)
+            string[] lastBoxCount = iniInfo.LastBoxCountIndex.Split('|');
+            iBoxCountIndex = 0;
+            if (lastBoxCount.Length > 1)
             {
-                string aaa = DateTime.Now.ToString("yyyy-MM-dd");
-                if (strtemp[0] == aaa)
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
+                if (lastBoxCount[0] == today)
                 {
-                    iTraycount = int.Parse(strtemp[1]);
+                    iBoxCountIndex = int.Parse(lastBoxCount[1]);
                 }
             }
 
@@ -554,8 +554,8 @@ namespace ZenriFen
                     // When the operator declines, the field split on '|' must have at least four
                     // parts; the fourth holds comma-separated codes of the unfinished box, which
                     // are taken back off the small-item count, plus one, never going below zero.
-                    string[] strtemp2 = iniInfo.Temp_Stop_Save.Split('|');
-                    string[] boxNos = strtemp2[3].Split(',');
+                    string[] savedStop = iniInfo.Temp_Stop_Save.Split('|');
+                    string[] boxNos = savedStop[3].Split(',');
                     totalcountModel.smallnum = totalcountModel.smallnum - boxNos.Length + 1;
 
                     if (totalcountModel.smallnum < 0) totalcountModel.smallnum = 0;
@@ -566,30 +566,30 @@ namespace ZenriFen
                 }
             }
 
-            string aa = Environment.GetEnvironmentVariable("SYSTEMDRIVE");
+            string systemDrive = Environment.GetEnvironmentVariable("SYSTEMDRIVE");
             string current = Directory.GetCurrentDirectory();
             // Takes the drive letter with its colon from the current directory, using the colon
             // position found in the startup path.
-            string cur = current.Substring(0, Application.StartupPath.IndexOf(':') + 1);
-            if (aa != cur)
+            string currentDrive = current.Substring(0, Application.StartupPath.IndexOf(':') + 1);
+            if (systemDrive != currentDrive)
             {
-                ulong freespace1 = myOp.GetFreeSpace(aa);
-                ulong freespace2 = myOp.GetFreeSpace(cur);
+                ulong freespace1 = myOp.GetFreeSpace(systemDrive);
+                ulong freespace2 = myOp.GetFreeSpace(currentDrive);
                 // Warns when either drive has less than 1,000,000,000 bytes (about 1 GB) free;
                 // this is only a warning and startup continues.
                 if (freespace1 < 1000000000 || freespace2 < 1000000000)
                 {
-                    string s = string.Format("当前数据库设置文件保存在盘【{0}】,可用空间过低{1},\r\n日志文件保存在盘【{2}】,可用空间过低{3},建议设置到空间高的磁盘，以免影响程序正常运行也影响数据保存。", aa, freespace1, cur, freespace2);
+                    string s = string.Format("当前数据库设置文件保存在盘【{0}】,可用空间过低{1},\r\n日志文件保存在盘【{2}】,可用空间过低{3},建议设置到空间高的磁盘，以免影响程序正常运行也影响数据保存。", systemDrive, freespace1, currentDrive, freespace2);
                     MessageBox.Show(s);
 
                 }
             }
             else
             {
-                ulong freespace1 = myOp.GetFreeSpace(aa);
+                ulong freespace1 = myOp.GetFreeSpace(systemDrive);
                 if (freespace1 < 1000000000)
                 {
-                    string s = string.Format("当前数据库设置文件保存在盘【{0}】,可用空间过低{1},建议设置到空间高的磁盘，以免影响程序正常运行也影响数据保存。", aa, freespace1);
+                    string s = string.Format("当前数据库设置文件保存在盘【{0}】,可用空间过低{1},建议设置到空间高的磁盘，以免影响程序正常运行也影响数据保存。", systemDrive, freespace1);
                     MessageBox.Show(s);
                 }
             }

@@ -174,7 +174,7 @@ namespace ZenriFen
         /// <param name="status"></param>
         /// <param name="Error"></param>
         /// <returns></returns>
-        public bool MysqlUpdatetatus(string boxcode,int status,ref string Error)
+        public bool MysqlUpdateStatus(string boxcode,int status,ref string Error)
         {
             string sql = "";
             try
@@ -243,10 +243,10 @@ namespace ZenriFen
         /// <summary>
         /// 删除Code
         /// </summary>
-        /// <param name="tuocode"></param>
+        /// <param name="code"></param>
         /// <param name="codetype"></param>
         /// <returns></returns>
-        public  ZalbeViaProduct.Entities.DelEntity MysqlDelCode(string tuocode, CodeType codetype)
+        public  ZalbeViaProduct.Entities.DelEntity MysqlDelCode(string code, CodeType codetype)
         {
             ZalbeViaProduct.Entities.DelEntity _del = new ZalbeViaProduct.Entities.DelEntity();
             string sql = "";
@@ -254,7 +254,7 @@ namespace ZenriFen
             {
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
-                 new MySqlParameter("?Code",tuocode ?? ""),
+                 new MySqlParameter("?Code",code ?? ""),
                  };
 
                 // Every mode except TRAY first deletes by the item code. In BIG mode the box code
@@ -312,13 +312,13 @@ namespace ZenriFen
 
        
 
-        public DataTable ProductReport(string strStratDay,string strEndDay)
+        public DataTable ProductReport(string strStartDay,string strEndDay)
             {
             // Both bounds are inclusive. They are compared as 'yyyy-MM-dd' text against the
             // formatted CheckDate, so the arguments must use that exact format to sort correctly.
             // Rows are grouped by Product only, so line and name columns come from one row of each
             // group.
-            string strSql = string.Format("SELECT prolinemac.ProdLineId,prolinemac.ProdLineName,eventcode.Product,eventcode.ProName,sum(eventcode.BoxCount) as BoxCount,sum(eventcode.TrayCount) as TrayCount from eventcode,prolinemac WHERE  eventcode.ProduceLine=prolinemac.DevSN and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') >='{0}' and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') <='{1}' GROUP BY eventcode.Product;", MySqlHelper.EscapeString(strStratDay ?? ""), MySqlHelper.EscapeString(strEndDay ?? ""));
+            string strSql = string.Format("SELECT prolinemac.ProdLineId,prolinemac.ProdLineName,eventcode.Product,eventcode.ProName,sum(eventcode.BoxCount) as BoxCount,sum(eventcode.TrayCount) as TrayCount from eventcode,prolinemac WHERE  eventcode.ProduceLine=prolinemac.DevSN and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') >='{0}' and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') <='{1}' GROUP BY eventcode.Product;", MySqlHelper.EscapeString(strStartDay ?? ""), MySqlHelper.EscapeString(strEndDay ?? ""));
 
             try
             {
@@ -345,9 +345,9 @@ namespace ZenriFen
 
         }
 
-        public DataSet ProductReportds(string strStratDay, string strEndDay)
+        public DataSet ProductReportds(string strStartDay, string strEndDay)
         {
-            string strSql = string.Format("SELECT prolinemac.ProdLineId,prolinemac.ProdLineName,eventcode.Product,eventcode.ProName,sum(eventcode.BoxCount) as BoxCount,sum(eventcode.TrayCount) as TrayCount from eventcode,prolinemac WHERE  eventcode.ProduceLine=prolinemac.DevSN and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') >='{0}' and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') <='{1}' GROUP BY eventcode.Product;", MySqlHelper.EscapeString(strStratDay ?? ""), MySqlHelper.EscapeString(strEndDay ?? ""));
+            string strSql = string.Format("SELECT prolinemac.ProdLineId,prolinemac.ProdLineName,eventcode.Product,eventcode.ProName,sum(eventcode.BoxCount) as BoxCount,sum(eventcode.TrayCount) as TrayCount from eventcode,prolinemac WHERE  eventcode.ProduceLine=prolinemac.DevSN and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') >='{0}' and DATE_FORMAT(eventcode.CheckDate,'%Y-%m-%d') <='{1}' GROUP BY eventcode.Product;", MySqlHelper.EscapeString(strStartDay ?? ""), MySqlHelper.EscapeString(strEndDay ?? ""));
 
 
             try
@@ -688,13 +688,13 @@ namespace ZenriFen
             }
         }
 
-        public DataTable ErrorReport(string strStratDay, string strEndDay)
+        public DataTable ErrorReport(string strStartDay, string strEndDay)
         {
             // Error counts summed per order; both bounds are inclusive 'yyyy-MM-dd' days.
             string strSql = "SELECT ProOrder,sum(noreadErrornum) as noreadErrornum,sum(repeatErrornum) as repeatErrornum,sum(barErrornum) as barErrornum,sum(qhouErrornum) as qhouErrornum,sum(otherErrornum) as otherErrornum,sum(tiErrornum) as tiErrornum,sum(trigErrornum) as trigErrornum,sum(uploadErrornum) as uploadErrornum,sum(upNerErrornum) as upNerErrornum from totalinfo WHERE DATE_FORMAT(checkDate,'%Y-%m-%d') between ?start and ?end GROUP BY ProOrder;";
             MySqlParameter[] paras = new MySqlParameter[]
              {
-             new MySqlParameter("?start",strStratDay ?? ""),
+             new MySqlParameter("?start",strStartDay ?? ""),
              new MySqlParameter("?end",strEndDay ?? ""),
              };
             try

@@ -35,7 +35,7 @@ namespace ZenriFen
             return ConvertDateTimeInt(time).ToString();
         }
 
-        public bool UploadCode(string UpUrl,SCANInfo upModel, ref string retRetsult)
+        public bool UploadCode(string UpUrl,SCANInfo upModel, ref string retResult)
         {
             string retstr = "";
             Dictionary<string, string> postdata = new Dictionary<string, string>();
@@ -43,20 +43,20 @@ namespace ZenriFen
             postdata.Add("paramjson", paramjson);
             retstr = HttpPost.Post(UpUrl, postdata);
             // Success is judged only by the reply containing this text. The reply is not copied
-            // into retRetsult here.
+            // into retResult here.
             if (retstr.IndexOf("执行成功")>=0)
                 return true;
             return false;
         }
 
-        public bool UploadCode2(string UpUrl, SCANInfo upModel, ref string retRetsult)
+        public bool UploadCode2(string UpUrl, SCANInfo upModel, ref string retResult)
         {
             string upcode = "";
             string retstr = "";
             Dictionary<string, string> postdata = new Dictionary<string, string>();
-            foreach (string kk in upModel.smalllist)
+            foreach (string smallcode in upModel.smalllist)
             {
-                upcode += kk;
+                upcode += smallcode;
                 upcode += ";";
             }
             // Item codes are joined with a trailing ';', so ["A","B"] becomes "A;B;" and an empty
@@ -68,13 +68,13 @@ namespace ZenriFen
             postdata.Add("paramjson", paramjson);
             retstr = HttpPost.Post(UpUrl, postdata);
             // This endpoint signals success with a different marker text than the other calls. The
-            // reply is not copied into retRetsult.
+            // reply is not copied into retResult.
             if (retstr.IndexOf("验证通过")>=0)
                 return true;
             return false;
         }
 
-        public bool ChangeSmallCode(string UpUrl,string oldCode,string newCode, ref string retRetsult)
+        public bool ChangeSmallCode(string UpUrl,string oldCode,string newCode, ref string retResult)
         {
             Dictionary<string, string> postdata = new Dictionary<string, string>();
             postdata.Add("oldsmallcode", oldCode);
@@ -82,25 +82,25 @@ namespace ZenriFen
             postdata.Add("srctype", "2000");
             
             // The raw server reply is handed back to the caller whether the call succeeds or not.
-            retRetsult = HttpPost.Post(UpUrl, postdata);
-            if (retRetsult.IndexOf("执行成功")>=0)
+            retResult = HttpPost.Post(UpUrl, postdata);
+            if (retResult.IndexOf("执行成功")>=0)
                 return true;
             return false;
         }
 
-        public bool ChangeBigCode(string UpUrl, string oldCode, string newCode, ref string retRetsult)
+        public bool ChangeBigCode(string UpUrl, string oldCode, string newCode, ref string retResult)
         {
             Dictionary<string, string> postdata = new Dictionary<string, string>();
             postdata.Add("oldbigcode", oldCode);
             postdata.Add("bbarcode", newCode);
             postdata.Add("srctype", "2000");
 
-            retRetsult = HttpPost.Post(UpUrl, postdata);
-            if (retRetsult.IndexOf("执行成功")>=0)
+            retResult = HttpPost.Post(UpUrl, postdata);
+            if (retResult.IndexOf("执行成功")>=0)
                 return true;
             return false;
         }
-        public bool DelereTuoCode(string DelUrl,string TuoCode, CodeType codetype, ref string retRetsult)
+        public bool DeleteTuoCode(string DelUrl,string TuoCode, CodeType codetype, ref string retResult)
         {
             Dictionary<string, string> postdata = new Dictionary<string, string>();
             postdata.Add("tCode", TuoCode);
@@ -110,8 +110,8 @@ namespace ZenriFen
                 postdata.Add("tType", "2002");
             else
                 postdata.Add("tType", "2000");
-            retRetsult = HttpPost.Post(DelUrl, postdata);
-            if (retRetsult.IndexOf("执行成功") >=0)
+            retResult = HttpPost.Post(DelUrl, postdata);
+            if (retResult.IndexOf("执行成功") >=0)
                 return true;
             return false;
         }
@@ -119,7 +119,7 @@ namespace ZenriFen
 
         #region 复合托数据使用ZPL打印
         ZebraHelper zh = new ZebraHelper();
-        public string zplPring(string strBarcode,string smallbar,string batch,string pname,bool bTray)
+        public string zplPrint(string strBarcode,string smallbar,string batch,string pname,bool bTray)
         {
             string rezpl = "";
             QRCodeModel qrmodel = new QRCodeModel();

@@ -50,9 +50,9 @@ namespace ZenriFen
             }
             DataSet ds;
             if (strcode.Length == smallCodelen)
-                ds = code.GetQuerylistbyBySmallCode(strcode);
+                ds = code.GetQuerylistBySmallCode(strcode);
             else
-                ds = code.GetQuerylistbyByBoxCode(strcode, Code.CodeType.BIG);
+                ds = code.GetQuerylistByBoxCode(strcode, Code.CodeType.BIG);
 
             strQueryCode = "";
             strProOrder = "";
@@ -89,7 +89,7 @@ namespace ZenriFen
             }
             Code.CodeType type = strcode.Length == smallCodelen ? Code.CodeType.SMALL : Code.CodeType.BIG;
             string reply = "";
-            if (op.DelereTuoCode(delUrl, strcode, type, ref reply))
+            if (op.DeleteTuoCode(delUrl, strcode, type, ref reply))
             {
                 ZalbeViaProduct.Entities.DelEntity del = mysql.MysqlDelCode(strcode, type);
                 mysql.SetdelProOrder(del, strProOrder);

@@ -175,7 +175,7 @@ namespace ZenriFen
         /// <param name="e"></param>
         private void uibtnPrint_Click(object sender, EventArgs e)
         {
-            string zpl = op.zplPring(uitxtTray.Text.Trim(), uitxtSmall.Text.Trim(), uitxtBatch.Text.Trim(), uitxtPName.Text, false);
+            string zpl = op.zplPrint(uitxtTray.Text.Trim(), uitxtSmall.Text.Trim(), uitxtBatch.Text.Trim(), uitxtPName.Text, false);
             // qrmodel.printer is set only on load and on save, so a printer picked in the combo
             // box without saving is not the one used here.
             RawPrinterHelper.SendStringToPrinter(qrmodel.printer, zpl);
@@ -229,7 +229,7 @@ namespace ZenriFen
                     File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"Barcode.png");
                 }
             }
-            BarcodePath = op.zplPring(uitxtTray.Text.Trim(), uitxtSmall.Text.Trim(), uitxtBatch.Text.Trim(), uitxtPName.Text, false);
+            BarcodePath = op.zplPrint(uitxtTray.Text.Trim(), uitxtSmall.Text.Trim(), uitxtBatch.Text.Trim(), uitxtPName.Text, false);
 
             string sUrl = AppDomain.CurrentDomain.BaseDirectory + "SimpleThermometer.pdf/convert/jpg/200/" + BarcodePath;
             using (WebClient wc = new WebClient())

@@ -25,9 +25,9 @@ namespace ZenriFen
         /// <summary>
         /// 按日期范围统计
         /// </summary>
-        protected virtual DataTable Report(string strStratDay, string strEndDay)
+        protected virtual DataTable Report(string strStartDay, string strEndDay)
         {
-            return mysql.ProductReport(strStratDay, strEndDay);
+            return mysql.ProductReport(strStartDay, strEndDay);
         }
     }
 }

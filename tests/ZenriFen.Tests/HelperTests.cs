@@ -27,7 +27,7 @@ namespace ZenriFen.Tests
         public void BoxLabelHasThreeLabelsPlacedByInterval()
         {
             Layout("THREE");
-            string zpl = new OperManage().zplPring("L01261213000001", "SMALL0000001", "LOT20261213", "原味米粉", false);
+            string zpl = new OperManage().zplPrint("L01261213000001", "SMALL0000001", "LOT20261213", "原味米粉", false);
             Assert.Equal(1, Count(zpl, "^XA"));
             Assert.Equal(1, Count(zpl, "^XZ"));
             Assert.Equal(3, Count(zpl, "^B3N"));
@@ -39,7 +39,7 @@ namespace ZenriFen.Tests
             Assert.Equal(3, Count(zpl, "^GFA"));
 
             Layout("FOUR");
-            zpl = new OperManage().zplPring("L01261213000001", "SMALL0000001", "LOT20261213", "原味米粉", false);
+            zpl = new OperManage().zplPrint("L01261213000001", "SMALL0000001", "LOT20261213", "原味米粉", false);
             Assert.Contains("^FO10,220^B3N", zpl);
             Assert.Contains("^FO10,420^B3N", zpl);
             Assert.DoesNotContain("^FO10,620^B3N", zpl);

@@ -92,10 +92,10 @@ namespace ZenriFen.Tests
             Ini.Runing = "true";
             cls.Save(Ini);
             StartThread(null, "deleteing");
-            var strtemp = Ini.LastBoxCountIndex.Split('|');
-            Set("iTraycount", 0);
-            if (strtemp.Length > 1 && strtemp[0] == DateTime.Now.ToString("yyyy-MM-dd"))
-                Set("iTraycount", int.Parse(strtemp[1]));
+            var lastBoxCount = Ini.LastBoxCountIndex.Split('|');
+            Set("iBoxCountIndex", 0);
+            if (lastBoxCount.Length > 1 && lastBoxCount[0] == DateTime.Now.ToString("yyyy-MM-dd"))
+                Set("iBoxCountIndex", int.Parse(lastBoxCount[1]));
             if (Ini.Temp_Stop_Save.Length > 2) Call("GetTmpSave");
         }
 

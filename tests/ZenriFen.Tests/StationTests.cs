@@ -380,7 +380,7 @@ namespace ZenriFen.Tests
             {
                 var button = s.Get<Control>("uibtnQueryOrder");
                 float w0 = 0, f0 = 0;
-                s.Do(() => { w0 = button.Width; f0 = button.Font.Size; s.Form.Size = new System.Drawing.Size(s.Get<int>("X") * 3 / 2, s.Get<int>("Y") * 3 / 2); });
+                s.Do(() => { w0 = button.Width; f0 = button.Font.Size; s.Form.Size = new System.Drawing.Size(s.Get<int>("iFormWidth") * 3 / 2, s.Get<int>("iFormHeight") * 3 / 2); });
                 Assert.InRange(button.Width, w0 * 1.5 - 2, w0 * 1.5 + 1);
                 Assert.InRange(button.Font.Size, f0 * 1.5 - 0.5, f0 * 1.5 + 0.5);
 

@@ -142,7 +142,7 @@ namespace BRARERIX.RENVETO.BLL
         {
             return DBHelperMySQL.ExecuteSql("delete from code where bigcode = '" + Esc(boxcode) + "'");
         }
-        public DataSet GetQuerylistbyBySmallCode(string smallcode)
+        public DataSet GetQuerylistBySmallCode(string smallcode)
         {
             string strSql = "select * "
                               + " from code where smallcode='" + Esc(smallcode) + "'";
@@ -157,7 +157,7 @@ namespace BRARERIX.RENVETO.BLL
             }
             return ds;
         }
-        public DataSet GetQuerylistbyByBoxCode(string boxcode, CodeType codetype)
+        public DataSet GetQuerylistByBoxCode(string boxcode, CodeType codetype)
         {
             string strSql = "";
             strSql = "select * "
@@ -312,11 +312,11 @@ namespace BRARERIX.RENVETO.BLL
                 return 0;
             }
         }
-        public bool UpdateSmall(string tuocode,string smallboxcode, ref string error)
+        public bool UpdateSmall(string bigcode,string smallboxcode, ref string error)
         {
             try
             {
-                return DBHelperMySQL.ExecuteSql("update code set bigcode = '" + Esc(tuocode) + "' where smallcode='"+ Esc(smallboxcode) + "'") > 0;
+                return DBHelperMySQL.ExecuteSql("update code set bigcode = '" + Esc(bigcode) + "' where smallcode='"+ Esc(smallboxcode) + "'") > 0;
             }
             catch (Exception ex)
             {
@@ -422,12 +422,12 @@ namespace BRARERIX.RENVETO.BLL
         /// 下载未上传MES
         /// </summary>
         /// <returns></returns>
-        public DataTable GetNotUploadCoderelation(string tuoCode)
+        public DataTable GetNotUploadCoderelation(string bigCode)
         {
             try
             {
                 string strSql = string.Format("select smallcode as flowcode,idate as date_ ,itime as hour_,bigcode as tuocode,pack,gg from code where bigCode='{0}'",
-                    Esc(tuoCode));
+                    Esc(bigCode));
                 DataSet ds;
                 try
                 {

@@ -12,7 +12,7 @@ namespace BRARERIX.RENVETO.BLL
     /// <summary>
     /// A typed list of stringinfo_array entries; all list behaviour comes from the base class.
     /// </summary>
-    public class StringArrarListInfo : ListInterFace<stringinfo_array>
+    public class StringArrayListInfo : ListInterFace<stringinfo_array>
     {
     }
 }

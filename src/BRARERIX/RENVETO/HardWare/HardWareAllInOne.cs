@@ -32,7 +32,7 @@ namespace BRARERIX.RENVETO.HardWare
         #region
 
         private bool FirstPrint = true;
-        private BRARERIX.RENVETO.BLL.StringArrarListInfo _ZmPrtList = new BRARERIX.RENVETO.BLL.StringArrarListInfo();
+        private BRARERIX.RENVETO.BLL.StringArrayListInfo _ZmPrtList = new BRARERIX.RENVETO.BLL.StringArrayListInfo();
         System.Threading.Thread th_logscan;
         System.Threading.Thread th_zmprint;
 
@@ -271,7 +271,7 @@ namespace BRARERIX.RENVETO.HardWare
         }
         #endregion
         #region 踢出
-        int kikcsindex = 1;
+        int kicksindex = 1;
         /// <summary>
         /// Rejects are spread round-robin over five queues, each drained by its own thread, so up
         /// to five kicks can wait out their delay at the same time. For example, the sixth call
@@ -288,8 +288,8 @@ namespace BRARERIX.RENVETO.HardWare
             info.Value = true;
             info.Change = true;
             info.bNOREAD = bNOREAD;
-            // kikcsindex stays within 1..5, so the default branch is never taken.
-            switch (kikcsindex)
+            // kicksindex stays within 1..5, so the default branch is never taken.
+            switch (kicksindex)
             {
                 case 1:
                     _KicksTimeList1.Add(info);
@@ -309,10 +309,10 @@ namespace BRARERIX.RENVETO.HardWare
                 default:
                     break;
             }
-            kikcsindex++;
-            if (kikcsindex > 5)
+            kicksindex++;
+            if (kicksindex > 5)
             {
-                kikcsindex = 1;
+                kicksindex = 1;
             }
 
         }
