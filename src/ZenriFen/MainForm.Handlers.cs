@@ -239,19 +239,18 @@ namespace ZenriFen
 		/// </summary>
 		private bool Quit()
 		{
-			bool result = false;
 			if (runing)
 			{
 				MessageBox.Show("正在提升中，不可退出程序");
-				return result;
+				return false;
 			}
 			if (bSeialno)
 			{
-				return result;
+				return false;
 			}
 			if (MessageBox.Show("是否退出打包程序", "退出", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
 			{
-				return result;
+				return false;
 			}
 			if (th_up_log != null)
 			{
@@ -299,12 +298,11 @@ namespace ZenriFen
 						MessageBox.Show(errinfo);
 						return;
 					}
-					string BoxResult = "";
 					Dictionary<string, string> dicParams = new Dictionary<string, string>();
 					dicParams.Add("OrderNo", iniInfo.OrderNo);
 					dicParams.Add("LineID", iniInfo.LineID);
 
-                    BoxResult = HttpPost.Post(iniInfo.WebService_Url, dicParams);
+                    string BoxResult = HttpPost.Post(iniInfo.WebService_Url, dicParams);
                     // Success means "true" appears anywhere in the response text. Any other reply
                     // leaves the order active, so it can be sent again.
                     if (BoxResult.IndexOf("true")>=0)
@@ -497,7 +495,6 @@ namespace ZenriFen
 				uitxtErrorti.Text = totalcountModel.tiErrornum.ToString();
 				uitxtTrigError.Text = totalcountModel.trigErrornum.ToString();
 				uitxtNetErrornum.Text = totalcountModel.upNerErrornum.ToString();
-				uiErrorTotal.Text = totalcountModel.ErrorTotal.ToString();
 			}
 			else
 			{
@@ -512,7 +509,6 @@ namespace ZenriFen
 				uitxtErrorti.Text = totalcountModel.tiErrornum.ToString();
 				uitxtTrigError.Text = totalcountModel.trigErrornum.ToString();
 				uitxtNetErrornum.Text = totalcountModel.upNerErrornum.ToString();
-				uiErrorTotal.Text = totalcountModel.ErrorTotal.ToString();
 				uiLBSmallScanTotal.Text = "0";
 				uiLBUPBOXTotal.Text = "0";
 				uiUPLoadNum.Text = "0";
@@ -580,7 +576,6 @@ namespace ZenriFen
 			iBoxCount = 0;
 			iScanCodeCount = 0;
 			iNoTraySingalCount = 0;
-			iNoTraySingalCount = 0;
 			// The fresh SCANInfo is replaced by GetPackinfo's result, so the list set just before
 			// does not carry over.
 			scanInfo = new SCANInfo();
@@ -598,7 +593,6 @@ namespace ZenriFen
 			uitxtErrorti.Text = totalcountModel.tiErrornum.ToString();
 			uitxtTrigError.Text = totalcountModel.trigErrornum.ToString();
 			uitxtNetErrornum.Text = totalcountModel.upNerErrornum.ToString();
-			uiErrorTotal.Text = totalcountModel.ErrorTotal.ToString();
 			uiLBSmallScanTotal.Text = "0";
 			uiLBUPBOXTotal.Text = "0";
 			uiUPLoadNum.Text = "0";

@@ -21,8 +21,6 @@ namespace ZenriFen
         private void Resending()//重发待 上传的 SCAN码
         {
             string ErrorMsg = "";
-            DataTable pending = new DataTable();
-            DataTable smallCodes = new DataTable();
             SCANInfo upinfo = new SCANInfo();
             this.myOp.MysqlUpdateStatus(upinfo.Bigcode, 2, ref ErrorMsg);
             while (true)
@@ -30,7 +28,7 @@ namespace ZenriFen
                 // Only the first pending row is used. Its status is then set to 1 or 9, so the
                 // next pass can pick up another row.
                 // A failed query returns null, which counts as nothing to resend.
-                pending = this._code.GetNotUpload();
+                DataTable pending = this._code.GetNotUpload();
                 if (pending != null && pending.Rows.Count > 0)
                 {
                     upinfo = new SCANInfo();
@@ -49,7 +47,7 @@ namespace ZenriFen
 
                     // Collects the item codes packed under this carton code. An empty result still
                     // uploads, with an empty list.
-                    smallCodes = this._code.GetNotUploadCoderelation(pending.Rows[0]["T_code"].ToString());
+                    DataTable smallCodes = this._code.GetNotUploadCoderelation(pending.Rows[0]["T_code"].ToString());
                     upinfo.smalllist = new List<string>();
                     for (int i = 0; i < smallCodes.Rows.Count; i++)
                     {

@@ -33,7 +33,6 @@ namespace ZenriFen
             try
             {
                 string str = "";
-                runing = false;
                 _allinone.Err -= new HardWareAllInOne.ErrEventHandler(_allinone_Err);
                 _allinone.ScanDataEvent -= new HardWareAllInOne.ScanDataEventHandler(_allinone_ScanDataEvent);
                 _allinone.Close();
@@ -50,7 +49,7 @@ namespace ZenriFen
                 }
                 catch { }
                 writeEvent();
-                updatelistlog(string.Format("*******************停止扫描"), "扫描提示");
+                updatelistlog("*******************停止扫描", "扫描提示");
                 if (iTotalProdCount > 0)
                 {
                     updatelistlog(str, "扫描提示");
@@ -82,8 +81,6 @@ namespace ZenriFen
                     str += s;
                     str += ",";
                 }
-                //保存到配置文件
-                iniInfo.Temp_Stop_Save = string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}|{7}", scanInfo.prodOrder, scanInfo.Pack, scanInfo.Bigcode, str, iBoxCount, scanInfo.trayCode, scanInfo.checkdate, firBoxCode);
             }
             // Today's date and the current iBoxCountIndex, in the "yyyy-MM-dd|N" form MainForm_Load
             // reads.
@@ -150,8 +147,8 @@ namespace ZenriFen
         void GetTmpSave()
         {
             scanInfo.smalllist = new List<string>();
-            CodeInfo codeInfo = new CodeInfo();
-            string strMsg = "";
+            CodeInfo codeInfo;
+            string strMsg;
             string[] t1;
 
             #region 加载保存的零食数据
@@ -244,10 +241,9 @@ namespace ZenriFen
             if (code.Length < 3)
                 return;
             _allinone.AddLog("***系统收到扫描器数据为: " + code + "***", true);
-            int sleeptime = StrToAny.Str2Int(iniInfo.Io_Com_Sleep, 0);
             try
             {
-                _Lv1_Code_temp = string.Format("{0}", code);
+                _Lv1_Code_temp = code;
                 _allinone.AddLog("***内部条码对接队列开始缓存***", true);
                 _lv1Scaning.Add(new stringinfo() { iString = _Lv1_Code_temp });
             }
@@ -263,13 +259,9 @@ namespace ZenriFen
         /// </summary>
         private void deleteing()
         {
-            string strTime;
-
-            DateTime dateValue = DateTime.Now;
             // The cutoff is now minus _Db_Days, e.g. 30 removes error, event and total rows older
             // than 30 days.
-            dateValue = dateValue.AddDays(-_Db_Days);
-            strTime = dateValue.ToString("yyyy-MM-dd");
+            string strTime = DateTime.Now.AddDays(-_Db_Days).ToString("yyyy-MM-dd");
             myOp.deleteErrorEvent(strTime);
             myOp.deleteEventinfo(strTime);
             myOp.deletetotalEvent(strTime);
@@ -338,7 +330,7 @@ namespace ZenriFen
                     scanInfo.trayCode = strTrayCode;
             }
             iNoTraySingalCount = iScanCodeCount;
-            string strBoxCode = "";
+            string strBoxCode;
             string str = "";
             string lastCode = "";
             string tempBigCode = "";
@@ -432,8 +424,6 @@ namespace ZenriFen
                                             listErrorlog(code, "历史重复");
                                         }
                                         totalcountModel.ErrorTotal++;
-                                        bTichu = true;
-                                        startTiTime = DateTime.Now;
                                         ListErrorCount();
                                         bTichu = true;
                                         startTiTime = DateTime.Now;
@@ -471,8 +461,7 @@ namespace ZenriFen
                                 ListErrorCount();
                                 bTichu = true;
                                 startTiTime = DateTime.Now;
-                                string s2code = code.ToUpper();
-                                if (s2code.IndexOf("E") >= 0 || s2code.IndexOf("A") >= 0)
+                                if (upperCode.IndexOf("E") >= 0 || upperCode.IndexOf("A") >= 0)
                                 {
                                     _allinone.PciOut_Kicks(true);
                                     updateScanlistlog("<<与系统位数不同，祸首，真正剔废>>" + code);
@@ -570,12 +559,10 @@ namespace ZenriFen
 
         public string GetTrayCode(string strFirBoxCode)
         {
-            string str = "";
             string tmpDateTime = DateTime.Now.ToString("yyyyMMddHHmm");
             // The result is the first box code, a dash, then a yyyyMMddHHmm timestamp, so two
             // pallets started in the same minute with the same box code would match.
-            str = string.Format("{0}-{1}", strFirBoxCode, tmpDateTime);
-            return str;
+            return string.Format("{0}-{1}", strFirBoxCode, tmpDateTime);
         }
 
         /// <summary>

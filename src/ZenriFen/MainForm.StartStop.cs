@@ -181,7 +181,7 @@ namespace ZenriFen
 
                 if (_Lv1_WaitSaveList.Count > 0)
                 {
-                    List<SCANInfo> savelist = new List<SCANInfo>();
+                    List<SCANInfo> savelist;
                     try
                     {
                         // Only the head of the queue is handled per pass, so boxes are sent in
@@ -321,12 +321,9 @@ namespace ZenriFen
         /// <param name="type"></param>
         private void listErrorlog(string msg, string type)
         {
-            DateTime t;
-            string err = msg;
-            t = DateTime.Now;
             // The error time and flag are set on tichucheckmodel on the calling thread, before the
             // database write is marshalled to the UI thread.
-            tichucheckmodel.tiTime = t;
+            tichucheckmodel.tiTime = DateTime.Now;
             tichucheckmodel.berr = true;
             this.Invoke(new EventHandler(delegate
             {
@@ -334,7 +331,7 @@ namespace ZenriFen
                 {
                     // Any exception from the database write is swallowed so that a logging failure
                     // cannot stop the caller.
-                    UpdateErrorSql(err);
+                    UpdateErrorSql(msg);
                 }
                 catch
                 {
@@ -361,7 +358,6 @@ namespace ZenriFen
         /// </summary>
         private void updatelistlog(string msg, string type)
         {
-            string err = msg;
             DateTime t = DateTime.Now;
             this.Invoke(new EventHandler(delegate
             {
@@ -371,11 +367,11 @@ namespace ZenriFen
                     // tab selected the message is dropped, not queued.
                     if (uiTabControlLog.SelectedIndex == 0)
                     {
-                        uirtListLog.AppendText(t + "-" + err);//UIRichTextBox
+                        uirtListLog.AppendText(t + "-" + msg);//UIRichTextBox
                     }
                     if (uiTabControlLog.SelectedIndex == 1)
                     {
-                        uirtSysLog.AppendText(t + "-" + err);//UIRichTextBox
+                        uirtSysLog.AppendText(t + "-" + msg);//UIRichTextBox
                     }
                 }
                 catch
@@ -420,13 +416,12 @@ namespace ZenriFen
         private int CheckSpeed()
         {
             DateTime time = System.DateTime.Now;
-            TimeSpan ts1 = new System.TimeSpan();
             // Walks backwards so RemoveAt does not shift entries not yet visited. Times older than
             // 60 seconds are dropped, so the count left is the scans in the last minute. For
             // example, stamps 5 s, 30 s and 75 s old give a rate of 2.
             for (int i = listSpeedTime.Count - 1; i >= 0; i--)
             {
-                ts1 = time - listSpeedTime[i];
+                TimeSpan ts1 = time - listSpeedTime[i];
                 int iTs = (int)ts1.TotalSeconds;
                 if (iTs > 60) listSpeedTime.RemoveAt(i);
             }

@@ -356,7 +356,6 @@ namespace ZenriFen
             // The local update manifest path; if it cannot be read the form closes, because the
             // update check cannot continue without it.
             string localXmlFile = Application.StartupPath + "";
-            string serverXmlFile = string.Empty;
             try
             {
                 updaterXmlFiles = new XmlFiles(localXmlFile);
@@ -385,8 +384,7 @@ namespace ZenriFen
                 return false;
             }
 
-            System.Collections.Hashtable htUpdateFile = new System.Collections.Hashtable();
-            serverXmlFile = tempUpdatePath + "";
+            string serverXmlFile = tempUpdatePath + "";
             if (!File.Exists(serverXmlFile))
             {
                 return false;
@@ -397,7 +395,7 @@ namespace ZenriFen
                 // A positive count means the server manifest lists newer files; true is returned
                 // only when the operator accepts, and any exception while comparing also counts as
                 // no update.
-                availableUpdate = appUpdater.CheckForUpdate(serverXmlFile, localXmlFile, out htUpdateFile);
+                availableUpdate = appUpdater.CheckForUpdate(serverXmlFile, localXmlFile, out System.Collections.Hashtable htUpdateFile);
                 if (availableUpdate > 0)
                 {
                     updatelistlog("", "");
@@ -510,11 +508,8 @@ namespace ZenriFen
                 if (_MCodeListTemp != null)
                 {
                     while (_MCodeListTemp.Count > MaxCount) _MCodeListTemp.RemoveAt(0);
-                    if (_MCodeListTemp != null)
-                    {
-                        _MCodeList = _MCodeListTemp;
-                        updatelistlog("加载完成：总量" + _MCodeList.Count.ToString(), "");
-                    }
+                    _MCodeList = _MCodeListTemp;
+                    updatelistlog("加载完成：总量" + _MCodeList.Count.ToString(), "");
                 }
                 f.Close();
                 System.Windows.Forms.Application.DoEvents();

@@ -16,20 +16,18 @@ namespace ZenriFen
         //获取磁盘剩余空间
         public ulong GetFreeSpace(string driveDirectoryName)
         {
-            ulong FreeBytesAvailable = 0;
             // DriveInfo throws for a name that is not a drive root or letter. That exception is
             // not caught here.
             System.IO.DriveInfo cDriveInfo = new System.IO.DriveInfo(driveDirectoryName);
             // AvailableFreeSpace honours per-user disk quotas, so it can be lower than the drive's
             // total free space.
-            FreeBytesAvailable = (ulong)cDriveInfo.AvailableFreeSpace;
-            return FreeBytesAvailable;
+            return (ulong)cDriveInfo.AvailableFreeSpace;
         }
         public bool InsertEvent(EventModel info)
         {
             try
             {
-                string sql = $"INSERT INTO eventinfo(Eventinfo,Type,Time,ProOrder,ProLine,ProCode,ProName,stimedate) VALUES(?Eventinfo,?Type,now(),?ProOrder,?ProLine,?ProCode,?ProName,now());";
+                string sql = "INSERT INTO eventinfo(Eventinfo,Type,Time,ProOrder,ProLine,ProCode,ProName,stimedate) VALUES(?Eventinfo,?Type,now(),?ProOrder,?ProLine,?ProCode,?ProName,now());";
                 // Nulls become empty strings so Trim below cannot throw on these fields. Eventinfo
                 // and Type are not covered: a null there throws, and the catch returns false.
                 // ProName is stored untrimmed.
@@ -110,7 +108,7 @@ namespace ZenriFen
         /// <returns></returns>
         public bool MysqlBigChangeCode(string oldcode, string newcode, ref string Error)
         {
-            string sql = "";
+            string sql;
             try
             {
                 MySqlParameter[] paras = new MySqlParameter[]
@@ -146,7 +144,7 @@ namespace ZenriFen
         /// <returns></returns>
         public bool MysqlSmallChangeCode(string oldcode, string newcode, ref string Error)
         {
-            string sql = "";
+            string sql;
             try
             {
                 MySqlParameter[] paras = new MySqlParameter[]
@@ -176,7 +174,7 @@ namespace ZenriFen
         /// <returns></returns>
         public bool MysqlUpdateStatus(string boxcode,int status,ref string Error)
         {
-            string sql = "";
+            string sql;
             try
             {
                 MySqlParameter[] paras = new MySqlParameter[0];
@@ -218,7 +216,7 @@ namespace ZenriFen
         /// <returns></returns>
         public bool SetdelProOrder(ZalbeViaProduct.Entities.DelEntity delEntity,string ProOrder)
         {
-            string sql = "";
+            string sql;
             try
             {
                 // strdate and strtime receive the same now(); the column types decide which part
@@ -226,9 +224,9 @@ namespace ZenriFen
                 sql = "insert into delinfo(strdate,strtime,delsmallnum,delboxnum,deltraynum,ProOrderid) values(now(),now(),?delsmallnum,?delboxnum,?deltraynum,?ProOrderid);";
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
-                 new MySqlParameter("?delsmallnum",(object)delEntity.delsmallnum),
-                 new MySqlParameter("?delboxnum",(object)delEntity.delboxnum),
-                 new MySqlParameter("?deltraynum",(object)delEntity.deltraynum),
+                 new MySqlParameter("?delsmallnum",delEntity.delsmallnum),
+                 new MySqlParameter("?delboxnum",delEntity.delboxnum),
+                 new MySqlParameter("?deltraynum",delEntity.deltraynum),
                  new MySqlParameter("?ProOrderid",ProOrder),
                  };
 
@@ -249,7 +247,7 @@ namespace ZenriFen
         public  ZalbeViaProduct.Entities.DelEntity MysqlDelCode(string code, CodeType codetype)
         {
             ZalbeViaProduct.Entities.DelEntity _del = new ZalbeViaProduct.Entities.DelEntity();
-            string sql = "";
+            string sql;
             try
             {
                 MySqlParameter[] paras = new MySqlParameter[]
@@ -407,7 +405,7 @@ namespace ZenriFen
         /// <returns></returns>
         public bool UpdateKingdee(string proOrder, ref string Error)
         {
-            string sql = "";
+            string sql;
             try
             {
                 // The subquery must yield at most one orderid, or MySQL raises an error, which
@@ -494,7 +492,7 @@ namespace ZenriFen
 
             public bool WriteTotalOrderInfo(SCANInfo info, int iBoxCount,int iSmallCount,int iUpBoxnum, TotalCountModel totalmodel, ref string Error)
             {
-            bool bResult = false;
+            bool bResult;
             // The existence check and the write are separate statements, so the choice between
             // insert and update is only as current as this check.
             if (checkTotalOrderinfo(info.prodOrder))
@@ -531,21 +529,21 @@ namespace ZenriFen
                  new MySqlParameter("?ProduceLine",info.ProduceLine),
                  new MySqlParameter("?Product",info.Product),
                  new MySqlParameter("?ProName",info.ProName),
-                 new MySqlParameter("?SmallCount",(object)iSmallCount),
+                 new MySqlParameter("?SmallCount",iSmallCount),
                  new MySqlParameter("?BatchId",info.BatchId ?? ""),
-                 new MySqlParameter("?BoxCount",(object)iBoxCount),
-                 new MySqlParameter("?UpBoxCount",(object)iUpBoxCount),
+                 new MySqlParameter("?BoxCount",iBoxCount),
+                 new MySqlParameter("?UpBoxCount",iUpBoxCount),
                  new MySqlParameter("?Pack",info.Pack ?? ""),
-                 new MySqlParameter("?noreadErrornum",(object)totalmodel.noreadErrornum),
-                 new MySqlParameter("?repeatErrornum",(object)totalmodel.repeatErrornum),
-                 new MySqlParameter("?barErrornum",(object)totalmodel.barErrornum),
-                 new MySqlParameter("?qhouErrornum",(object)totalmodel.qhouErrornum),
-                 new MySqlParameter("?otherErrornum",(object)totalmodel.otherErrornum),
-                 new MySqlParameter("?tiErrornum",(object)totalmodel.tiErrornum),
-                 new MySqlParameter("?trigErrornum",(object)totalmodel.trigErrornum),
-                 new MySqlParameter("?uploadErrornum",(object)totalmodel.uploadErrornum),
-                 new MySqlParameter("?upNerErrornum",(object)totalmodel.upNerErrornum),
-                 new MySqlParameter("?traycount",(object)totalmodel.traynum),
+                 new MySqlParameter("?noreadErrornum",totalmodel.noreadErrornum),
+                 new MySqlParameter("?repeatErrornum",totalmodel.repeatErrornum),
+                 new MySqlParameter("?barErrornum",totalmodel.barErrornum),
+                 new MySqlParameter("?qhouErrornum",totalmodel.qhouErrornum),
+                 new MySqlParameter("?otherErrornum",totalmodel.otherErrornum),
+                 new MySqlParameter("?tiErrornum",totalmodel.tiErrornum),
+                 new MySqlParameter("?trigErrornum",totalmodel.trigErrornum),
+                 new MySqlParameter("?uploadErrornum",totalmodel.uploadErrornum),
+                 new MySqlParameter("?upNerErrornum",totalmodel.upNerErrornum),
+                 new MySqlParameter("?traycount",totalmodel.traynum),
                  };
 
                         return DBHelperMySQL.ExecuteSql(sql, paras) > 0;
@@ -569,19 +567,19 @@ namespace ZenriFen
                 string sql = "UPDATE totalinfo SET BatchId='包装',SmallCount=?SmallCount,BoxCount=?BoxCount,UpBoxCount=?UpBoxCount,noreadErrornum=?noreadErrornum,repeatErrornum=?repeatErrornum,barErrornum=?barErrornum,qhouErrornum=?qhouErrornum,otherErrornum=?otherErrornum,tiErrornum=?tiErrornum,trigErrornum=?trigErrornum,uploadErrornum=?uploadErrornum,upNerErrornum=?upNerErrornum,traycount=?traycount WHERE ProOrder=?ProOrder;";
                 MySqlParameter[] paras = new MySqlParameter[]
                  {
-                 new MySqlParameter("?SmallCount",(object)iSmallCount),
-                 new MySqlParameter("?BoxCount",(object)iBoxCount),
-                 new MySqlParameter("?UpBoxCount",(object)iUpBoxCount),
-                 new MySqlParameter("?noreadErrornum",(object)totalmodel.noreadErrornum),
-                 new MySqlParameter("?repeatErrornum",(object)totalmodel.repeatErrornum),
-                 new MySqlParameter("?barErrornum",(object)totalmodel.barErrornum),
-                 new MySqlParameter("?qhouErrornum",(object)totalmodel.qhouErrornum),
-                 new MySqlParameter("?otherErrornum",(object)totalmodel.otherErrornum),
-                 new MySqlParameter("?tiErrornum",(object)totalmodel.tiErrornum),
-                 new MySqlParameter("?trigErrornum",(object)totalmodel.trigErrornum),
-                 new MySqlParameter("?uploadErrornum",(object)totalmodel.uploadErrornum),
-                 new MySqlParameter("?upNerErrornum",(object)totalmodel.upNerErrornum),
-                 new MySqlParameter("?traycount",(object)totalmodel.traynum),
+                 new MySqlParameter("?SmallCount",iSmallCount),
+                 new MySqlParameter("?BoxCount",iBoxCount),
+                 new MySqlParameter("?UpBoxCount",iUpBoxCount),
+                 new MySqlParameter("?noreadErrornum",totalmodel.noreadErrornum),
+                 new MySqlParameter("?repeatErrornum",totalmodel.repeatErrornum),
+                 new MySqlParameter("?barErrornum",totalmodel.barErrornum),
+                 new MySqlParameter("?qhouErrornum",totalmodel.qhouErrornum),
+                 new MySqlParameter("?otherErrornum",totalmodel.otherErrornum),
+                 new MySqlParameter("?tiErrornum",totalmodel.tiErrornum),
+                 new MySqlParameter("?trigErrornum",totalmodel.trigErrornum),
+                 new MySqlParameter("?uploadErrornum",totalmodel.uploadErrornum),
+                 new MySqlParameter("?upNerErrornum",totalmodel.upNerErrornum),
+                 new MySqlParameter("?traycount",totalmodel.traynum),
                  new MySqlParameter("?ProOrder",info.prodOrder ?? ""),
                  };
 

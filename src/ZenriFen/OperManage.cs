@@ -25,9 +25,7 @@ namespace ZenriFen
             // 10,000,000 ticks, which becomes 1000. startTime is the 1970 epoch converted to local
             // time, so a local time yields milliseconds since the epoch (13 digits for current
             // dates).
-            long timeStamp = (long)(time - startTime).Ticks / 10000;//除10000调整为13位
-
-            return timeStamp;
+            return (time - startTime).Ticks / 10000;//除10000调整为13位
         }
         //获取时间戳
         public string GetTimeStamp(DateTime time)
@@ -37,11 +35,10 @@ namespace ZenriFen
 
         public bool UploadCode(string UpUrl,SCANInfo upModel, ref string retResult)
         {
-            string retstr = "";
             Dictionary<string, string> postdata = new Dictionary<string, string>();
             string paramjson = JsonConvert.SerializeObject(upModel);
             postdata.Add("paramjson", paramjson);
-            retstr = HttpPost.Post(UpUrl, postdata);
+            string retstr = HttpPost.Post(UpUrl, postdata);
             // Success is judged only by the reply containing this text. The reply is not copied
             // into retResult here.
             if (retstr.IndexOf("执行成功")>=0)
@@ -52,7 +49,6 @@ namespace ZenriFen
         public bool UploadCode2(string UpUrl, SCANInfo upModel, ref string retResult)
         {
             string upcode = "";
-            string retstr = "";
             Dictionary<string, string> postdata = new Dictionary<string, string>();
             foreach (string smallcode in upModel.smalllist)
             {
@@ -66,7 +62,7 @@ namespace ZenriFen
                 txtsdate = upModel.checkdate ?? "", txtscannum = upModel.Pack ?? "", txtsmallcode = upcode });
 
             postdata.Add("paramjson", paramjson);
-            retstr = HttpPost.Post(UpUrl, postdata);
+            string retstr = HttpPost.Post(UpUrl, postdata);
             // This endpoint signals success with a different marker text than the other calls. The
             // reply is not copied into retResult.
             if (retstr.IndexOf("验证通过")>=0)
@@ -121,9 +117,7 @@ namespace ZenriFen
         ZebraHelper zh = new ZebraHelper();
         public string zplPrint(string strBarcode,string smallbar,string batch,string pname,bool bTray)
         {
-            string rezpl = "";
-            QRCodeModel qrmodel = new QRCodeModel();
-            qrmodel = Readfile();
+            QRCodeModel qrmodel = Readfile();
 
             int interval = 0;           
             StringBuilder allzpl = new StringBuilder();
@@ -141,14 +135,12 @@ namespace ZenriFen
             interval += qrmodel.iInterval;
             allzpl.AppendLine(GetZPLPrintBarInfo(strBarcode, smallbar, batch, interval, pname, qrmodel, bTray,""));
             allzpl.AppendLine(zh.ZPL_End());
-            rezpl = allzpl.ToString();
-            return rezpl;
+            return allzpl.ToString();
         }
         public string GetZPLPrintBarInfo(string strBarcode, string smallbar, string batch, int interval, string pname,QRCodeModel qrmodel,bool btray,string strBoxNO="")
         {
             string zpl;
             string str = "";
-            string strtmp = "";
             //大标
             zpl = string.Format("^FO{0},{1}^B3N,Y,{2},Y,N^FD{3}^FS", qrmodel.ituoX, qrmodel.ituoY + interval, qrmodel.numfonthigh, strBarcode);
             str += zpl;
@@ -165,8 +157,7 @@ namespace ZenriFen
             zpl = string.Format("^FO{0},{1}^A0N,{2},30^FD{3}^FS", qrmodel.iUpbatchX, qrmodel.iUpbatchY + interval,qrmodel.numfonthigh,batch);
             str += zpl;
             //产品名称
-            strtmp = zh.ZPL_DrawCHText(pname, "0", qrmodel.iUpproductX, qrmodel.iUpproductY + interval, 0, qrmodel.fonthigh, 0, 1, 0);
-            str += strtmp;
+            str += zh.ZPL_DrawCHText(pname, "0", qrmodel.iUpproductX, qrmodel.iUpproductY + interval, 0, qrmodel.fonthigh, 0, 1, 0);
             //物流码
             if (strBoxNO.Length>0)
             {
@@ -220,33 +211,27 @@ namespace ZenriFen
         }
         public string ZPLPrintTuoCode(string strBarcode, string smallCode, string proBatch, string pname,string trayNO)
         {
-            string rezpl = "";
-            QRCodeModel qrmodel = new QRCodeModel();
-            qrmodel = Readfile();
+            QRCodeModel qrmodel = Readfile();
             int interval = 0;
-            string bigcode = strBarcode;
             StringBuilder allzpl = new StringBuilder();
             allzpl.AppendLine(zh.ZPL_Start(qrmodel));
             // Every label in the job uses the same codes and differs only by its vertical offset.
-            allzpl.AppendLine(GetZPLPrintBarInfo(bigcode, smallCode, proBatch, interval, pname, qrmodel,true, trayNO));
+            allzpl.AppendLine(GetZPLPrintBarInfo(strBarcode, smallCode, proBatch, interval, pname, qrmodel,true, trayNO));
             interval += qrmodel.iInterval;
-            allzpl.AppendLine(GetZPLPrintBarInfo(bigcode, smallCode, proBatch, interval, pname, qrmodel,true, ""));
+            allzpl.AppendLine(GetZPLPrintBarInfo(strBarcode, smallCode, proBatch, interval, pname, qrmodel,true, ""));
             interval += qrmodel.iInterval;
-            allzpl.AppendLine(GetZPLPrintBarInfo(bigcode, smallCode, proBatch, interval, pname, qrmodel,true, ""));
+            allzpl.AppendLine(GetZPLPrintBarInfo(strBarcode, smallCode, proBatch, interval, pname, qrmodel,true, ""));
             allzpl.AppendLine(zh.ZPL_End());
-            rezpl = allzpl.ToString();
-            return rezpl;
+            return allzpl.ToString();
         }
         #region 处理返回码和仓库
         public string AnalyLoginretJson(string json,ref string warehouse)
         {
             string retstr = "";
-            string code = "";
-            string msg = "";
             JObject jsonObj = (JObject)JsonConvert.DeserializeObject(json);
             // The code is trimmed before comparison, but msg is returned as received.
-            code = jsonObj["code"].ToString().Trim();
-            msg = jsonObj["msg"].ToString();
+            string code = jsonObj["code"].ToString().Trim();
+            string msg = jsonObj["msg"].ToString();
             // "0000" is the only success code. In that case the code itself is returned and
             // warehouse is set to "selInware|selProfrom". Otherwise the server message is returned
             // and warehouse is left unchanged.

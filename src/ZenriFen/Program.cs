@@ -18,7 +18,6 @@ namespace ZenriFen
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
             Application.EnableVisualStyles();
-            Application.EnableVisualStyles();
             // This must run before any window is created, or it throws.
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm());

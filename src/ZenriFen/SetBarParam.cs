@@ -85,14 +85,12 @@ namespace ZenriFen
             // The three/four label choice comes from LabelOption, as read by Readfile.
             if (qrmodel.bLabelThreeOrFour)
             {
-                qrmodel.bLabelThreeOrFour = true;
                 // uiSWLabel3 is hidden in the designer, so this flag only changes by editing
                 // SetupConfig.ini; saving writes back whatever was loaded.
                 uiSWLabel3.Active = true;
             }
             else
             {
-                qrmodel.bLabelThreeOrFour = false;
                 uiSWLabel3.Active = false;
             }
 
@@ -206,7 +204,6 @@ namespace ZenriFen
         /// <param name="e"></param>
         private void uibtnPrintPDF_Click(object sender, EventArgs e)
         {
-            string BarcodePath = "";
             // Only this field is checked; the tray, small-pack and name fields may be empty.
             if (uitxtBatch.Text.Trim().Length<1)
             {
@@ -229,7 +226,7 @@ namespace ZenriFen
                     File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"Barcode.png");
                 }
             }
-            BarcodePath = op.zplPrint(uitxtTray.Text.Trim(), uitxtSmall.Text.Trim(), uitxtBatch.Text.Trim(), uitxtPName.Text, false);
+            string BarcodePath = op.zplPrint(uitxtTray.Text.Trim(), uitxtSmall.Text.Trim(), uitxtBatch.Text.Trim(), uitxtPName.Text, false);
 
             string sUrl = AppDomain.CurrentDomain.BaseDirectory + "SimpleThermometer.pdf/convert/jpg/200/" + BarcodePath;
             using (WebClient wc = new WebClient())

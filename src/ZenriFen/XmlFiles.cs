@@ -33,8 +33,7 @@ namespace ZenriFen
         public XmlNode FindNode(string xPath)
         {
             // Returns null when no node matches.
-            XmlNode node = this.SelectSingleNode(xPath);
-            return node;
+            return this.SelectSingleNode(xPath);
         }
 
         /// <summary>
@@ -55,8 +54,7 @@ namespace ZenriFen
         {
             // Throws when the path matches nothing. Returns only direct children, including text
             // and comment nodes.
-            XmlNodeList listNodes = SelectSingleNode(xPath).ChildNodes;
-            return listNodes;
+            return SelectSingleNode(xPath).ChildNodes;
 
         }
     }

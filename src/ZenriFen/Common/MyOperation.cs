@@ -15,8 +15,7 @@ namespace ZenriFen.Common
 
             // The date comes from the local clock at call time. A count wider than the padding is
             // not cut.
-            string codebig = string.Format("{0}{1}{2}", lineID, System.DateTime.Now.ToString("yyMMdd"), iCount.ToString(regular));
-            return codebig;
+            return string.Format("{0}{1}{2}", lineID, System.DateTime.Now.ToString("yyMMdd"), iCount.ToString(regular));
         }
 
     }

@@ -32,7 +32,7 @@ namespace BRARERIX.RENVETO.BLL
                 string strSql = "select * "
                               + " from code where " + where + " " + ord;
 
-                DataSet ds = new DataSet();
+                DataSet ds;
                 try
                 {
                     ds = DBHelperMySQL.Query(strSql, 600);
@@ -69,11 +69,10 @@ namespace BRARERIX.RENVETO.BLL
             {
                 if (string.IsNullOrEmpty(where)) where = "1=1";
 
-                string strSql;
-                strSql = "select * "
+                string strSql = "select * "
                                 + " from code where " + where + " " + ord + " LIMIT " + limit.ToString();
 
-                DataSet ds = new DataSet();
+                DataSet ds;
                 try
                 {
                     ds = DBHelperMySQL.Query(strSql, 600);
@@ -106,11 +105,9 @@ namespace BRARERIX.RENVETO.BLL
         {
             try
             {
-                string strSql;
+                string strSql = "select * from code limit " + topnn.ToString();
 
-                strSql = "select * from code limit " + topnn.ToString();
-
-                DataSet ds = new DataSet();
+                DataSet ds;
                 try
                 {
                     ds = DBHelperMySQL.Query(strSql);
@@ -146,7 +143,7 @@ namespace BRARERIX.RENVETO.BLL
         {
             string strSql = "select * "
                               + " from code where smallcode='" + Esc(smallcode) + "'";
-            DataSet ds = new DataSet();
+            DataSet ds;
             try
             {
                 ds = DBHelperMySQL.Query(strSql);
@@ -159,13 +156,12 @@ namespace BRARERIX.RENVETO.BLL
         }
         public DataSet GetQuerylistByBoxCode(string boxcode, CodeType codetype)
         {
-            string strSql = "";
-            strSql = "select * "
+            string strSql = "select * "
                               + " from code where bigcode='" + Esc(boxcode) + "'";
             if (codetype == CodeType.TRAY)
                 strSql = "select * "
                               + " from code where trayCode='" + Esc(boxcode) + "'";
-            DataSet ds = new DataSet();
+            DataSet ds;
             try
             {
                 ds = DBHelperMySQL.Query(strSql);
@@ -180,7 +176,7 @@ namespace BRARERIX.RENVETO.BLL
         {
             string strSql = "select flowcode "
                               + " from code where bigcode='" + Esc(boxcode) + "'";
-            DataSet ds = new DataSet();
+            DataSet ds;
             try
             {
                 ds = DBHelperMySQL.Query(strSql);
@@ -216,7 +212,7 @@ namespace BRARERIX.RENVETO.BLL
             {
                 string strSql = "select count(*) as a from code where isUpLoadFlag=0";
 
-                DataSet ds = new DataSet();
+                DataSet ds;
                 try
                 {
                     ds = DBHelperMySQL.Query(strSql, 600);
@@ -242,7 +238,7 @@ namespace BRARERIX.RENVETO.BLL
             {
                 string strSql = "select count(*) as a from code where isUpLoadFlag=0 and idate='" + Esc(sdate) + "'";
 
-                DataSet ds = new DataSet();
+                DataSet ds;
                 try
                 {
                     ds = DBHelperMySQL.Query(strSql, 600);
@@ -456,7 +452,7 @@ namespace BRARERIX.RENVETO.BLL
             {
                 string strSql = "select row_number() over( order by id_) as ID,smallcode as flowcode,idate as date_ ,itime as hour_,bigcode as tuocode,pack,gg,product as 产品代码,proname as 产品名称,warehouse as 仓库,prodOrder as 订单号,IFNULL(isUpLoadFlag,0) as isUpLoadFlag,method,reason,product as T_id,`order` as BATCH_ID,warehouse as WAREHOUSE,bigcode as T_code,produceLine as LINE,pack as PACKAGE_ID,prodOrder as TRAY_ID,gg as T_SPEC,trayCode as Tray_code,DATE_FORMAT(idate,'%Y-%m-%d') as T_RecDate,checkdate as T_Recheck from code where IFNULL(isUpLoadFlag,0)=0 limit 10000;";
 
-                DataSet ds = new DataSet();
+                DataSet ds;
                 try
                 {
                     ds = DBHelperMySQL.Query(strSql, 600);
