@@ -1,14 +1,9 @@
-using MySql.Data.MySqlClient;
-using Newtonsoft.Json;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
-using System.Drawing.Printing;
-using System.IO.Ports;
-using System.Linq;
 using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.HardWare;

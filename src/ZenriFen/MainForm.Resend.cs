@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
 using Sunny.UI;
-using BRARERIX.RENVETO;
 using System.Threading;
-using System.Xml.Serialization;
-using System.Runtime.Serialization.Json;
-using Newtonsoft.Json.Linq;
-using BRARERIX.RENVETO.Entities;
-using Thread_Frm_Invoke;
 namespace ZenriFen
 {
     public partial class MainForm : UIForm

@@ -1,21 +1,14 @@
 using EC.Tools;
-using MySql.Data.MySqlClient;
-using Newtonsoft.Json;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Web;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.Entities;
 using BRARERIX.RENVETO.HardWare;
-using ZenriFen.Model;
-using static System.Net.Mime.MediaTypeNames;
-using static System.Net.WebRequestMethods;
-using static ZenriFen.RawPrinterHelper;
 
 namespace ZenriFen
 {

@@ -5,9 +5,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.Entities;
-using ZenriFen.Model;
 
 namespace ZenriFen
 {

@@ -1,25 +1,18 @@
 using EC.Plog;
 using EC.SoftDog;
 using EC.Tools;
-using MySql.Data.MySqlClient;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml.Serialization;
-using Newtonsoft.Json.Linq;
 using Sunny.UI;
 using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.Entities;
 using BRARERIX.RENVETO.HardWare;
-using Thread_Frm_Invoke;
 using ZenriFen.Model;
-using System.Windows;
 using Application = System.Windows.Forms.Application;
 using MessageBox = System.Windows.Forms.MessageBox;
 

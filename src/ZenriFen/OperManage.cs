@@ -4,8 +4,6 @@ using static BRARERIX.RENVETO.BLL.Code;
 using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using System.Drawing.Printing;
-using System.Net.NetworkInformation;
 using Newtonsoft.Json;
 using ZenriFen.HardWare;
 

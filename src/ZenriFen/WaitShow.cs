@@ -1,7 +1,4 @@
 using Sunny.UI;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace ZenriFen
 {

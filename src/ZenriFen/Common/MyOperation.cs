@@ -1,5 +1,3 @@
-using System;
-
 namespace ZenriFen.Common
 {
     public class MyOperation

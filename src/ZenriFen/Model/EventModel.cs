@@ -1,5 +1,3 @@
-using System;
-
 namespace ZenriFen.Model
 {
     /// <summary>

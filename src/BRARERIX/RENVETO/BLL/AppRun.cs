@@ -1,5 +1,3 @@
-using System;
-
 namespace BRARERIX.RENVETO.BLL
 {
     public static class AppRun

@@ -1,6 +1,3 @@
-using System;
-using System.Security.Cryptography;
-
 namespace BRARERIX.RENVETO.BLL
 {
     public static class ChsToInt

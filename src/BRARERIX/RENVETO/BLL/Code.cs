@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using BRARERIX.RENVETO.BLL;
 using BRARERIX.RENVETO.Entities;
 using MySql.Data.MySqlClient;
 using EC.DAL;

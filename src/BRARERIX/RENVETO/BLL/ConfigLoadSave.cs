@@ -1,5 +1,4 @@
 using EC.Ini;
-using Newtonsoft.Json;
 using System;
 using System.IO;
 using BRARERIX.RENVETO.Entities;

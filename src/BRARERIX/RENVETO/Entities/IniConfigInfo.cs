@@ -1,11 +1,3 @@
-using System.Web;
-using System.Web.Security;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Web.UI.HtmlControls;
-using System.Data.SqlClient;
-
 namespace BRARERIX.RENVETO.Entities
 {
     /// <summary>

@@ -1,8 +1,5 @@
-using Newtonsoft.Json;
 using System;
 using BRARERIX.RENVETO.BLL;
-using System.Linq;
-using System.Threading;
 
 namespace BRARERIX.RENVETO.HardWare
 {
